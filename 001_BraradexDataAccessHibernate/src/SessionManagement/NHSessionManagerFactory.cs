@@ -1,0 +1,20 @@
+using Braradex.Core;
+
+namespace Braradex.DataAccess.Hibernate.SessionManagement
+{
+    public sealed class NHSessionManagerFactory
+    {
+        public static INHSessionManager GetSessionManager()
+        {
+
+            var config = NHSessionManagerConfigSection.GetConfig();
+
+            // A new manager instance is created by reflection on every call, so shared state must
+            // live in the thread context.
+            INHSessionManager iSessMgr = Reflection.Create<INHSessionManager>(config.ManagerType);
+
+            return iSessMgr;
+
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+using System.ServiceModel;
+using System.Linq;
+
+namespace Braradex.WCF
+{
+    /// <summary>
+    /// Owns one proxy and starts its asynchronous operations by name, following the generated
+    /// pattern of "XAsync" methods and "XCompleted" events.
+    /// </summary>
+    public class ProxyManager<TService, KServiceInterface>
+        where TService : ClientBase<KServiceInterface>
+        where KServiceInterface : class
+    {
+        TService proxy;
+
+        public ProxyManager(Uri url)
+        {
+            proxy = ProxyFactory.CreateInstance<TService, KServiceInterface>(url);
+        }
+
+        public void InvokeOperation<TResult, KEventArgs>(string operationName, Action<TResult> action, params object[] args) where KEventArgs : AsyncCompletedEventArgs
+        {
+            if (!String.IsNullOrWhiteSpace(operationName))
+            {
+                InternalActionOf<KEventArgs, TResult> internalAction = new InternalActionOf<KEventArgs, TResult>(action);
+                // GetEvent returns null when no "{operationName}Completed" event exists, and the
+                // next use of EventInfo then throws.
+                internalAction.EventInfo = proxy.GetType().GetEvent(String.Format("{0}Completed", operationName));
+                internalAction.Delegate = new EventHandler<KEventArgs>(internalAction.OnActionExecuted); ;
+                // The handler is attached before the call starts so a fast completion is not
+                // missed. Each call adds its own handler, so concurrent calls to the same
+                // operation all see every completion.
+                internalAction.EventInfo.AddEventHandler(proxy, internalAction.Delegate);
+                internalAction.Proxy = proxy;
+
+                if (args == null)
+                {
+                    args = new Object[] { };
+                }
+
+                MethodInfo[] methods = proxy.GetType().GetMethods();
+                string methodName = String.Format("{0}Async", operationName);
+                // The overload is picked only by name and argument count; when several overloads
+                // share a count, the first one reflection returns is used. With no match nothing
+                // is invoked, yet the handler stays attached.
+                var method = methods.Where(p => (p.Name == methodName) && (p.GetParameters().Length == args.Length)).FirstOrDefault();
+                if (method != null)
+                {
+                    method.Invoke(proxy, args);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same as the overload above, but the callback also gets the completion's UserState, which
+        /// the caller passes as an extra trailing argument to the Async method.
+        /// </summary>
+        public void InvokeOperation<TResult, TUSerState, KEventArgs>(string operationName, Action<TResult, TUSerState> action, params object[] args) where KEventArgs : AsyncCompletedEventArgs
+        {
+            if (!String.IsNullOrWhiteSpace(operationName))
+            {
+                InternalActionOf<KEventArgs, TResult, TUSerState> internalAction = new InternalActionOf<KEventArgs, TResult, TUSerState>(action);
+                internalAction.EventInfo = proxy.GetType().GetEvent(String.Format("{0}Completed", operationName));
+                internalAction.Delegate = new EventHandler<KEventArgs>(internalAction.OnActionExecuted); ;
+                internalAction.EventInfo.AddEventHandler(proxy, internalAction.Delegate);
+                internalAction.Proxy = proxy;
+
+                if (args == null)
+                {
+                    args = new Object[] { };
+                }
+
+                MethodInfo[] methods = proxy.GetType().GetMethods();
+                string methodName = String.Format("{0}Async", operationName);
+                var method = methods.Where(p => (p.Name == methodName) && (p.GetParameters().Length == args.Length)).FirstOrDefault();
+                if (method != null)
+                {
+                    method.Invoke(proxy, args);
+                }
+            }
+        }
+
+    }
+}

@@ -1,0 +1,15 @@
+namespace Braradex.DUA.Negocios.Excepciones {
+    #region namespaces
+    using System;
+    #endregion
+    public  class DUA_DireccionNegociosExcepcion:Exception
+    {
+        /// <summary>
+        /// Obtiene una instancia de la clase
+        /// </summary>
+        public DUA_DireccionNegociosExcepcion(string param)
+            : base("Se ha sucitado un error con el parametro " + param + " ")
+        { }
+        
+    }
+}

@@ -1,0 +1,52 @@
+using Braradex.Mvc.Security;
+
+namespace Braradex.DUA.Negocios {
+    public class GlobalSession : ISessionContext<object>
+    {
+        public void InitializeSession( object UserInfo, string sessionKey)
+        {
+            
+        }
+
+        public void PersistSessionAction(object UserInfo, string sessionKey)
+        {
+            var usrinfo = UserInfo;
+        }
+
+        public void DeleteSession(object UserInfo, string sessionKey)
+        {
+            var usrinfo = UserInfo;
+        }
+
+        public void CleanTempData(object UserInfo, string sessionKey)
+        {
+            var usrinfo = UserInfo;
+        }
+        public void PersistSessionAction(string action, string parameters)
+        {
+            var user = action;
+        }
+
+        public void PersistSessionAction(object userinfo, string SessionKey, string controller, string action, string parameters)
+        {
+
+        }
+
+        public bool IsAuthorizedAction(string controller, string action)
+        {
+            System.Console.WriteLine("Puede ejecutar la accion " + action + " del controlador : " + controller + "  ????????");
+            return true;
+        }
+
+        public static T UserInfo<T>()
+        {
+            
+            return SessionContext<T>.UserInfo;
+        }
+        public static object GetPeriodTag()
+        {
+
+            return SessionContext<object>.PeriodTag;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Braradex.DataAccess.Hibernate;
+using NHibernate;
+using print.DLL.Braradex.AD.AD;
+using DORRARIO.AccesoDatos.Contratos;
+using DORRARIO.AccesoDatos.Entidades;
+using DORRARIO.AccesoDatos.Mappings;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DORRARIO.AccesoDatos.Contexto
+{
+    public class ArmaAccesoDatos : DataAccessBasic<Arma>, IArmaAccesoDatos
+    {
+        public IList<Arma> BuscarPorFiltro(string filtro)
+        {
+            ICriteria criteria = (ICriteria)Session.CreateCriteria(typeof(Arma));
+            // Prefix match: "Inf" matches names starting with "Inf"; an empty filter matches every
+            // row, and a "%" or "_" typed in the filter acts as a wildcard.
+            criteria.Add(NHibernate.Criterion.Restrictions.Like("Nombre", filtro + "%"));
+            return criteria.List<Arma>();
+        }
+
+        public Arma GetPorPersonaId(int PersonaIdSession)
+        {
+            // SingleOrDefault returns null when the person has no current branch and throws if
+            // more than one row is flagged EsActual.
+            var persarma = Session.QueryOver<PersonaArma>().Where(q => q.Persona.Id == PersonaIdSession && q.EsActual).Select(q => q.Arma).SingleOrDefault<Arma>();
+            return persarma;
+        }
+
+    }
+}

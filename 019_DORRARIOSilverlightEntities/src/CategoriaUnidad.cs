@@ -1,0 +1,142 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace DORRARIO.Silverlight.Entities
+{
+    [DataContract(Name = "CategoriaUnidad", Namespace = "http://schemas.datacontract.org/2004/07/DORRARIO.AccesoDatos.Entidades")]
+       [KnownType(typeof(DORRARIO.Silverlight.Entities.CategoriaUnidad))]
+                          
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class CategoriaUnidad : object, System.ComponentModel.INotifyPropertyChanged
+    {
+
+
+        private DORRARIO.Silverlight.Entities.RegionUnidad RegionUnidadField;
+
+        private int IdField;
+
+        private string GuidField;
+
+        private string CodigoField;
+
+        private string NombreField;
+
+        private string DescripcionField;
+
+        private string CategoriaField;
+        
+        [DataMemberAttribute()]
+        public DORRARIO.Silverlight.Entities.RegionUnidad RegionUnidad
+        {
+            get
+            {
+                return this.RegionUnidadField;
+            }
+            set
+            {
+                this.RegionUnidadField = value;
+                this.RaisePropertyChanged("RegionUnidad");
+            }
+        }
+        [DataMemberAttribute()]
+        public int Id
+        {
+            get
+            {
+                return this.IdField;
+            }
+            set
+            {
+                this.IdField = value;
+                this.RaisePropertyChanged("Id");
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public string Guid
+        {
+            get
+            {
+                return this.GuidField;
+            }
+            set
+            {
+                this.GuidField = value;
+                this.RaisePropertyChanged("Guid");
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public string Codigo
+        {
+            get
+            {
+                return this.CodigoField;
+            }
+            set
+            {
+                this.CodigoField = value;
+                this.RaisePropertyChanged("Codigo");
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public string Nombre
+        {
+            get
+            {
+                return this.NombreField;
+            }
+            set
+            {
+                this.NombreField = value;
+                this.RaisePropertyChanged("Nombre");
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public string Descripcion
+        {
+            get
+            {
+                return this.DescripcionField;
+            }
+            set
+            {
+                this.DescripcionField = value;
+                this.RaisePropertyChanged("Descripcion");
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public string Categoria
+        {
+            get
+            {
+                return this.CategoriaField;
+            }
+            set
+            {
+                this.CategoriaField = value;
+                this.RaisePropertyChanged("Categoria");
+            }
+        }
+        public override string ToString()
+        {
+            return "Entity : " + this.Id.ToString();
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+    
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
