@@ -99,7 +99,7 @@ namespace Braradex.DataAccess.Hibernate.SessionManagement
 
         public ISession NewSession(IDbConnection conn)
         {
-            return sessionFactory.OpenSession(conn);
+            return sessionFactory.OpenSession((System.Data.Common.DbConnection)conn);
         }
 
         public void CloseSession()
