@@ -1,5 +1,7 @@
 #!/usr/bin/env bash
-# Builds Security and runs all its tests (run from the project root: bash test.sh).
+# Makes the database anew (PostgreSQL on 127.0.0.1, see database/create.sh), then builds Security and
+# runs all its tests. Run from the project root: bash test.sh
 set -euo pipefail
 cd "$(dirname "$0")"
+bash database/create.sh
 dotnet test Security.sln -nologo

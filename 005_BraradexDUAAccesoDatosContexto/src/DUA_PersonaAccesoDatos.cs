@@ -20,12 +20,12 @@ namespace Braradex.DUA.AccesoDatos.Contexto
 
 
         /// <summary>
-        /// Prefix match on Nombre only; an empty filter returns every person.
+        /// Prefix match on Guid, the only text that names a DUA_Persona; an empty filter returns every person.
         /// </summary>
         public IList<DUA_Persona> BuscarPorFiltro(string filtro)
         {
             ICriteria criteria = Session.CreateCriteria(typeof (DUA_Persona));
-            criteria.Add(Restrictions.Like("Nombre", (filtro) + "%"));
+            criteria.Add(Restrictions.Like("Guid", (filtro) + "%"));
             return criteria.List<DUA_Persona>();
         }
     }

@@ -41,7 +41,7 @@ namespace Braradex.DUA.AccesoDatos.Contexto
             // Like with no "%" appended: an exact GUID matches only itself. Only the first match
             // is returned, or null when none match.
             ICriteria criteria = Session.CreateCriteria(typeof(DUA_Rol));
-            criteria.Add(Restrictions.Like("GUID", guid));
+            criteria.Add(Restrictions.Like("Guid", guid));
             return criteria.List<DUA_Rol>().FirstOrDefault();
         }
 

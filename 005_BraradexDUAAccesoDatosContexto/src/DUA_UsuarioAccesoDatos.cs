@@ -107,7 +107,7 @@ namespace Braradex.DUA.AccesoDatos.Contexto
         {
             var queryString = @"from DUA_Usuario du where du.Rol.Id = :roleId";
             DataPager<DUA_Usuario> pag = this.Session.CreateMultiQuery()
-               .Add(Session.CreateQuery(queryString + " order by du.Id").SetMaxResults(rowsByPage).SetFirstResult(pageIndex))
+               .Add(Session.CreateQuery(queryString + " order by du.Id").SetMaxResults(rowsByPage).SetFirstResult(pageIndex * rowsByPage))
                .Add("select count(du.Id) " + queryString)
                .SetInt32("roleId", roleId).DoDataPager<DUA_Usuario>();
             return pag;
@@ -124,7 +124,7 @@ namespace Braradex.DUA.AccesoDatos.Contexto
             var queryString = @"from DUA_Usuario du where du.Rol.Id = :roleId and du.Nombre like :userfilter";
             DataPager<DUA_Usuario> pag = this.Session.CreateMultiQuery()
                 .Add(Session.CreateQuery(queryString + " order by du.Id")
-                .SetMaxResults(rowsByPage).SetFirstResult(pageIndex))
+                .SetMaxResults(rowsByPage).SetFirstResult(pageIndex * rowsByPage))
                .Add("select count(du.Id) " + queryString)
                .SetInt32("roleId", roleId)
                .SetAnsiString("userfilter", userfilter + "%").DoDataPager<DUA_Usuario>();
