@@ -1,9 +1,7 @@
 using Braradex.DataAccess.Hibernate;
 using NHibernate;
-using print.DLL.Braradex.AD.AD;
 using DORRARIO.AccesoDatos.Contratos;
 using DORRARIO.AccesoDatos.Entidades;
-using DORRARIO.AccesoDatos.Mappings;
 using System.Collections.Generic;
 
 namespace DORRARIO.AccesoDatos.Contexto

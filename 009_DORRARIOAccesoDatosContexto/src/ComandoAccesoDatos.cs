@@ -1,10 +1,8 @@
 using Braradex.DataAccess.Hibernate;
 using NHibernate;
 using NHibernate.Criterion;
-using print.DLL.Braradex.AD.AD;
 using DORRARIO.AccesoDatos.Contratos;
 using DORRARIO.AccesoDatos.Entidades;
-using DORRARIO.AccesoDatos.Mappings;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,11 +1,9 @@
 using Braradex.DataAccess.Hibernate;
 using NHibernate;
 using NHibernate.Linq;
-using print.DLL.Braradex.AD.AD;
 using DORRARIO.AccesoDatos.Contratos;
 using DORRARIO.AccesoDatos.Entidades;
 using DORRARIO.AccesoDatos.Entidades.Reportes;
-using DORRARIO.AccesoDatos.Mappings;
 using System;
 using System.Collections.Generic;
 using System.Linq;

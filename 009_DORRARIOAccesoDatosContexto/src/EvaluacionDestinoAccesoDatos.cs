@@ -1,9 +1,7 @@
 using Braradex.DataAccess.Hibernate;
 using NHibernate;
-using print.DLL.Braradex.AD.AD;
 using DORRARIO.AccesoDatos.Contratos;
 using DORRARIO.AccesoDatos.Entidades;
-using DORRARIO.AccesoDatos.Mappings;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,7 +24,7 @@ namespace DORRARIO.AccesoDatos.Contexto
         {
             // Walks from the evaluation through its assignment to the person, so evaluations from
             // every year of that person are returned.
-            var query = Session.QueryOver<EvaluacionDestino>().Where(x => x.DestinoAsignado.Persona.Guid.Equals(guid));
+            var query = Session.QueryOver<EvaluacionDestino>().JoinQueryOver(x => x.DestinoAsignado).JoinQueryOver(d => d.Persona).Where(p => p.Guid == guid);
             return query.List();
         }
 

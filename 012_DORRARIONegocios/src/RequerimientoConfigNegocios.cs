@@ -8,7 +8,6 @@ using DORRARIO.Negocios.Servicios;
 using DORRARIO.Negocios.Excepciones;
 using System.ServiceModel;
 using DORRARIO.Negocios.Global;
-using DORRARIO.AccesoDatos.Entidades.Pasajero;
 
 namespace DORRARIO.Negocios
 {

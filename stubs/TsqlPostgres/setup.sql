@@ -19,7 +19,7 @@ create operator <> (leftarg = boolean, rightarg = integer, function = tsql_bool_
 -- A bit column set to 1 or 0.
 update pg_cast set castcontext = 'a' where castsource = 'integer'::regtype and casttarget = 'boolean'::regtype;
 
--- Text joined with +.
-create function tsql_text_concat(text, text) returns text language sql immutable as 'select $1 || $2';
+-- Text joined with +; the result compares without case, as its parts do.
+create function tsql_text_concat(text, text) returns citext language sql immutable as 'select ($1 || $2)::citext';
 create operator + (leftarg = text, rightarg = text, function = tsql_text_concat);
 

@@ -1,0 +1,26 @@
+using System;
+
+namespace DORRARIO.AccesoDatos.Entidades
+{
+    /// <summary>
+    /// Entity of table dbo.TipoUnidad (see TipoUnidadMap); members are virtual for NHibernate's lazy proxies.
+    /// </summary>
+    public class TipoUnidad
+    {
+        #region Propiedades
+
+        public virtual int Id { get; set; }
+
+        public virtual string Guid { get; set; }
+
+        public virtual string Codigo { get; set; }
+
+        public virtual string Nombre { get; set; }
+
+        public virtual string Descripcion { get; set; }
+
+        public virtual int NumJerarquia { get; set; }
+
+        #endregion
+    }
+}
