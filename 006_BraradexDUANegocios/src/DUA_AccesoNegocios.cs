@@ -97,5 +97,14 @@ namespace Braradex.DUA.Negocios
         {
             return accesoDatos.BuscarPorAccesoMaestroId(accesoMaestroId).ToList();
         }
+
+        /// <summary>
+        /// The accesses granted to the role of the user with this id.
+        /// </summary>
+        public List<DUA_Acceso> AccesosPorUsuario(string usuarioId)
+        {
+            var usuario = DataFactory.Current.GetDUA_UsuarioAccesoDatos().GetById(Convert.ToInt32(usuarioId));
+            return DataFactory.Current.GetDUA_RolAccesoAccesoDatos().GetRolAccesoByRolId(usuario.Rol.Id).Select(ra => ra.Acceso).ToList();
+        }
     }
 }

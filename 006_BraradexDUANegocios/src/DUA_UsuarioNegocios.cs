@@ -45,7 +45,8 @@ namespace Braradex.DUA.Negocios {
         {
 
             var item= accesoDatos.GetById(Id);
-            accesoDatos.Detach(item);
+            if (item != null)
+                accesoDatos.Detach(item);
             return item;
         }
       
@@ -75,8 +76,10 @@ namespace Braradex.DUA.Negocios {
 
 
             accesoDatos.Detach(entidad);
-            DataFactory.Current.GetDUA_PersonaAccesoDatos().Detach(entidad.Persona);
-            DataFactory.Current.GetDUA_RolAccesoDatos().Detach(entidad.Rol);
+            if (entidad.Persona != null)
+                DataFactory.Current.GetDUA_PersonaAccesoDatos().Detach(entidad.Persona);
+            if (entidad.Rol != null)
+                DataFactory.Current.GetDUA_RolAccesoDatos().Detach(entidad.Rol);
 
             if (entidad.Id == 0)
             {

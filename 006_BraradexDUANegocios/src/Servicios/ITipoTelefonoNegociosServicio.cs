@@ -3,7 +3,6 @@ using Braradex.DataAccess;
 using Braradex.DUA.AccesoDatos.Entidades;
 using System.ServiceModel;
 using Braradex.Core.Exceptions;
-using Braradex.DataAccess.Filtros;
 
 namespace Braradex.DUA.Negocios.Servicios
 {
