@@ -61,22 +61,20 @@ namespace DORRARIO.Negocios
             if (entidad == null)
                 throw new Excep.DestinoAsignadoRequeridoExcepcion();
 
-            // Any entity that does not have both a positive key and no attached object gets the
-            // session's active Gestion, replacing one already attached.
+            // A posting with no Gestion, neither attached nor by key, gets the session's active one.
             if (entidad.GestionId_FK > 0 && entidad.Gestion == null)
                 entidad.Gestion = AD.DataFactory.Current.GetGestionAccesoDatos().GetById(entidad.GestionId_FK);
-            else
+            else if (entidad.Gestion == null)
                 entidad.Gestion = Session.GestionActiva;
             if (entidad.PersonaId_FK > 0 && entidad.Persona == null)
                 entidad.Persona = AD.DataFactory.Current.GetPersonaAccesoDatos().GetById(entidad.PersonaId_FK);
             if (entidad.RequerimientoConfigId_FK > 0 && entidad.RequerimientoConfig == null)
                 entidad.RequerimientoConfig = AD.DataFactory.Current.GetRequerimientoConfigAccesoDatos().GetById(entidad.RequerimientoConfigId_FK);
 
-            // The duplicate check reads the key fields, not the attached objects; this also runs
-            // on updates, so a record that already exists for that person and Gestion makes the
-            // save fail.
+            // The duplicate check reads the key fields, not the attached objects; another posting
+            // of that person in that Gestion makes the save fail.
             var requerimiento = accesoDatos.GetPorPersonaId(entidad.PersonaId_FK, entidad.GestionId_FK);
-            if (requerimiento != null)
+            if (requerimiento != null && requerimiento.Id != entidad.Id)
                 throw new Excep.DestinoNoPuedeSerDuplicadoExcepcion();
 
             if (string.IsNullOrEmpty(entidad.Guid))

@@ -86,7 +86,8 @@ namespace DORRARIO.Negocios
                 entidad.Persona = DataFactory.Current.GetPersonaAccesoDatos().GetById(entidad.PersonaId_FK);
 
             entidad.FechaActualizacion = DateTime.Now;
-            entidad.FechaCreacion = DateTime.Now;
+            if (entidad.Id == 0)
+                entidad.FechaCreacion = DateTime.Now;
 
             entidad.ActualizadoPor = Session.UserInfo.Nombre;
             if (entidad.Id == 0)

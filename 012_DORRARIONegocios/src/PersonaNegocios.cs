@@ -190,7 +190,7 @@ namespace DORRARIO.Negocios
             var especialidades = DataFactory.Current.GetEspecialidadAccesoDatos().GetPorPersonaId(pId).ToList();
             info.Especialidades = especialidades.Count > 0 ? especialidades : new List<Especialidad>() { new Especialidad() { Nombre = "-" } };
             info.Grado = DataFactory.Current.GetGradoAccesoDatos().GetPorPersonaId(pId);
-            info.Persona = Session.UserInfo.Persona;
+            info.Persona = DataFactory.Current.GetPersonaAccesoDatos().GetById(pId);
             return info;
         }
     }

@@ -34,7 +34,7 @@ namespace DORRARIO.Negocios
 
         public TipoUnidadNegocios()
         {
-            accesoDatos = DataFactory.Current.GetTipoUnidadAccesoDatos();
+            accesoDatos = DORRARIO.AccesoDatos.Contratos.DataFactory.Current.GetTipoUnidadAccesoDatos();
         }
 
         #endregion

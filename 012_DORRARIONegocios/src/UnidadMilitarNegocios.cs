@@ -36,7 +36,7 @@ namespace DORRARIO.Negocios
 
         public UnidadMilitarNegocios()
         {
-            accesoDatos = DataFactory.Current.GetUnidadMilitarAccesoDatos();
+            accesoDatos = DORRARIO.AccesoDatos.Contratos.DataFactory.Current.GetUnidadMilitarAccesoDatos();
            
         }
 
@@ -83,16 +83,16 @@ namespace DORRARIO.Negocios
             // navigation is still null, so a zero key leaves the relation empty and an already-set
             // object is never replaced.
             if (entidad.CategoriaUnidadId_FK > 0 && entidad.CategoriaUnidad == null)
-                entidad.CategoriaUnidad = DataFactory.Current.GetCategoriaUnidadAccesoDatos().GetById(entidad.CategoriaUnidadId_FK);
+                entidad.CategoriaUnidad = DORRARIO.AccesoDatos.Contratos.DataFactory.Current.GetCategoriaUnidadAccesoDatos().GetById(entidad.CategoriaUnidadId_FK);
 
             if(entidad.FuerzaId_FK>0&&entidad.Fuerza==null)
-                entidad.Fuerza=DataFactory.Current.GetFuerzaAccesoDatos().GetById(entidad.FuerzaId_FK);
+                entidad.Fuerza=DORRARIO.AccesoDatos.Contratos.DataFactory.Current.GetFuerzaAccesoDatos().GetById(entidad.FuerzaId_FK);
 
             if (entidad.TipoUnidadId_FK > 0 && entidad.TipoUnidad == null)
-                entidad.TipoUnidad = DataFactory.Current.GetTipoUnidadAccesoDatos().GetById(entidad.TipoUnidadId_FK);
+                entidad.TipoUnidad = DORRARIO.AccesoDatos.Contratos.DataFactory.Current.GetTipoUnidadAccesoDatos().GetById(entidad.TipoUnidadId_FK);
 
             if (entidad.UnidadPadreId_FK > 0 && entidad.UnidadPadre == null)
-                entidad.UnidadPadre = DataFactory.Current.GetUnidadMilitarAccesoDatos().GetById(entidad.UnidadPadreId_FK);
+                entidad.UnidadPadre = DORRARIO.AccesoDatos.Contratos.DataFactory.Current.GetUnidadMilitarAccesoDatos().GetById(entidad.UnidadPadreId_FK);
 
             // Regions come from the DUA data factory, not the DORRARIO one used for the other
             // relations.
