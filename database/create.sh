@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Makes the database anew: starts PostgreSQL (on 127.0.0.1) if it is not running, creates the
 # "security" database and its owner, then runs the SQL Server stand-in's setup, the schema and the seed.
+# With --if-missing, an existing database is kept as it is.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
@@ -10,6 +11,11 @@ as_postgres() {
 
 if ! pg_lsclusters -h | grep -q online; then
     if [ "$(id -u)" -eq 0 ]; then pg_ctlcluster 15 main start; else sudo pg_ctlcluster 15 main start; fi
+fi
+
+if [ "${1:-}" = "--if-missing" ] && as_postgres psql -tAc "select 1 from pg_database where datname = 'security'" | grep -q 1; then
+    echo "database security kept on 127.0.0.1:5432"
+    exit 0
 fi
 
 as_postgres psql -q -v ON_ERROR_STOP=1 <<'SQL'

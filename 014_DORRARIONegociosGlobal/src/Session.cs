@@ -110,6 +110,8 @@ namespace DORRARIO.Negocios.Global
                     };
                     rol.Insert(entityRolAcceso);
                 }
+                // The role holds the access now, granted above if it did not before.
+                autorizado = true;
             }
             return autorizado;
         }

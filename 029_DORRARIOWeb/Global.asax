@@ -1,0 +1,1 @@
+<%@ Application Inherits="DORRARIO.Web.MvcApplication" Language="C#" %>
