@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using DORRARIO.Reportes.Core;
 
 using Microsoft.Reporting.WebForms;
-using Braradex.Security.Core;
 using DORRARIO.Reportes.Negocios;
 using DORRARIO.AccesoDatos.Entidades.Reportes;
 using DORRARIO.Negocios.Global;

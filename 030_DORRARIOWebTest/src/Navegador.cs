@@ -11,12 +11,15 @@ namespace DORRARIO.Web.Test
     /// </summary>
     public class Navegador
     {
+        // Read once, first: ReportBuilder's WebConfigurationManager takes over the process's configuration under Mono.
+        private static readonly Uri Direccion = new Uri(ConfigurationManager.AppSettings["SecurityUrl"]);
+
         private readonly HttpClient client;
 
         public Navegador()
         {
             var handler = new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false };
-            client = new HttpClient(handler) { BaseAddress = new Uri(ConfigurationManager.AppSettings["SecurityUrl"]) };
+            client = new HttpClient(handler) { BaseAddress = Direccion };
         }
 
         public HttpResponseMessage Get(string path)

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="DORRARIO.Web.Reportes.VerReporte" EnableViewState="false" %>
