@@ -50,9 +50,9 @@ namespace Braradex.WCF
             {
                 TimeSpan t;
 
-                // TimeSpan.MaxValue means open, send, receive and close never time out, so a hung
-                // call never completes.
-                t = TimeSpan.MaxValue;
+                // The longest wait the runtime's channels take (about 24 days; Mono refuses
+                // TimeSpan.MaxValue), so open, send, receive and close practically never time out.
+                t = TimeSpan.FromMilliseconds(int.MaxValue);
                 custom.CloseTimeout = t;
                 custom.OpenTimeout = t;
                 custom.ReceiveTimeout = t;

@@ -16,7 +16,7 @@ namespace Braradex.DUA.Negocios
     /// Business class for DUA_Direccion. It carries no WCF behaviour attributes, unlike the other
     /// services here.
     /// </summary>
-    public class DUA_DireccionNegocios : IDUA_DireccionNegociosServicio
+    public class DUA_DireccionNegocios : IDUA_DireccionNegociosServicio, IDireccionNegociosServicio
     {
         #region Construtores
         IDUA_DireccionAccesoDatos accesoDatos;

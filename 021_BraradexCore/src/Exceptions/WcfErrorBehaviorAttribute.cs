@@ -14,6 +14,8 @@ namespace Braradex.Core.Exceptions
     [AttributeUsage(AttributeTargets.Class)]
     public class WcfErrorBehaviorAttribute : Attribute, IServiceBehavior, IErrorHandler
     {
+        private const string Dispatcher = "http://schemas.microsoft.com/net/2005/12/windowscommunicationfoundation/dispatcher";
+
         public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection bindingParameters)
         {
         }
@@ -35,8 +37,8 @@ namespace Braradex.Core.Exceptions
 
         public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
         {
-            FaultException faultException = error as FaultException ?? new FaultException(error.Message);
-            fault = Message.CreateMessage(version, faultException.CreateMessageFault(), faultException.Action);
+            MessageFault messageFault = MessageFault.CreateFault(new FaultCode("InternalServiceFault", Dispatcher), new FaultReason(error.Message));
+            fault = Message.CreateMessage(version, messageFault, Dispatcher + "/fault");
         }
     }
 }

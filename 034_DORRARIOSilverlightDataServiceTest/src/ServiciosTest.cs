@@ -1,0 +1,100 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Threading;
+using Braradex.DUA.Negocios.Servicios;
+using Braradex.Silverlight.ViewModel.Data;
+using Braradex.WCF;
+using DORRARIO.Silverlight.Entities;
+using DORRARIO.Silverlight.WCFClient.FuerzaCliente;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+
+namespace DORRARIO.Silverlight.DataService.Test
+{
+    /// <summary>
+    /// The Silverlight data services, the generic proxy and a DUA service against the services that
+    /// start.sh serves (test.sh starts them).
+    /// </summary>
+    [TestClass]
+    public class ServiciosTest
+    {
+        private static readonly Uri Servicios = new Uri(ConfigurationManager.AppSettings["ServiciosUrl"]);
+
+        private static TArgs Esperar<TArgs>(Action<EventHandler<TArgs>> suscribir, Action llamar) where TArgs : EventArgs
+        {
+            TArgs recibido = null;
+            var listo = new ManualResetEventSlim();
+            suscribir((s, e) => { recibido = e; listo.Set(); });
+            llamar();
+            Assert.IsTrue(listo.Wait(TimeSpan.FromSeconds(30)), "no answer from the service");
+            return recibido;
+        }
+
+        [TestMethod]
+        public void FuerzaDataService_SavesFindsAndDeletes()
+        {
+            var servicio = new FuerzaDataService();
+            string nombre = "Fuerza " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            var guardada = Esperar<SaveEntityEventArgs<Fuerza>>(h => servicio.OnEntitySaveCompleted += h, () => servicio.Save(new Fuerza { Nombre = nombre, Codigo = "FN" }));
+            Assert.IsTrue(guardada.Success);
+            Assert.IsTrue(guardada.Entity.Id > 0);
+            Assert.IsFalse(string.IsNullOrEmpty(guardada.Entity.Guid));
+
+            var hallada = Esperar<SearchByFilterEventArgs<Fuerza>>(h => servicio.OnSearchByFilterCompleted += h, () => servicio.SearchByFilter(nombre));
+            Assert.AreEqual(guardada.Entity.Id, hallada.Items.Single().Id);
+
+            Assert.IsTrue(Esperar<DeleteEntityEventArgs>(h => servicio.OnEntityDeleteCompleted += h, () => servicio.Delete(guardada.Entity)).Success);
+            var borrada = Esperar<GetUniqueEntityEventArgs<Fuerza>>(h => servicio.OnEntityGetCompleted += h, () => servicio.Get(guardada.Entity.Id));
+            Assert.IsTrue(borrada.Success);
+            Assert.IsNull(borrada.Entity);
+        }
+
+        [TestMethod]
+        public void ARefusedSave_IsReportedWithSuccessFalse_AndItsMessage()
+        {
+            var servicio = new UnidadMilitarDataService();
+            var errores = new StringWriter();
+            TextWriter antes = Console.Error;
+            Console.SetError(errores);
+            try
+            {
+                var rechazo = Esperar<SaveEntityEventArgs<UnidadMilitar>>(h => servicio.OnEntitySaveCompleted += h, () => servicio.Save(null));
+                Assert.IsFalse(rechazo.Success);
+                Assert.IsNull(rechazo.Entity);
+            }
+            finally
+            {
+                Console.SetError(antes);
+            }
+            StringAssert.Contains(errores.ToString(), "UnidadMilitar No puede ser nulo.");
+        }
+
+        [TestMethod]
+        public void ProxyManager_CallsAnOperationByName()
+        {
+            var listo = new ManualResetEventSlim();
+            ObservableCollection<Fuerza> todas = null;
+            new ProxyManager<FuerzaWcfServicioClient, IFuerzaWcfServicio>(new Uri(Servicios, "FuerzaNegocios.svc"))
+                .InvokeOperation<ObservableCollection<Fuerza>, ObtenerTodasCompletedEventArgs>("ObtenerTodas", r => { todas = r; listo.Set(); });
+
+            Assert.IsTrue(listo.Wait(TimeSpan.FromSeconds(30)));
+            Assert.IsNotNull(todas);
+        }
+
+        [TestMethod]
+        public void DuaServices_SendUsersWithTheirLazilyLoadedRoles()
+        {
+            var binding = new CustomBinding(new BinaryMessageEncodingBindingElement(), new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue });
+            var canal = new ChannelFactory<IUsuarioNegociosServicio>(binding, new EndpointAddress(new Uri(Servicios, "DUA_UsuarioNegocios.svc"))).CreateChannel();
+
+            var admin = canal.ObtenerTodas().Single(u => u.Nombre == "admin");
+            Assert.AreEqual("Administrador", admin.Rol.Nombre);
+            Assert.AreEqual("BO", admin.Persona.CodRegion);
+        }
+    }
+}
