@@ -1,79 +1,20 @@
 namespace DORRARIO.Silverlight.WCFClient.UnidadMilitarCliente {
+    using System.Collections.ObjectModel;
+    using DORRARIO.Silverlight.Entities;
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-public partial class BuscarPorFiltroCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-    
-    private object[] results;
-    
-    public BuscarPorFiltroCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-            base(exception, cancelled, userState) {
-        this.results = results;
-    }
-    
-    public System.Collections.ObjectModel.ObservableCollection<DORRARIO.Silverlight.Entities.UnidadMilitar> Result {
-        get {
-            base.RaiseExceptionIfNecessary();
-            return ((System.Collections.ObjectModel.ObservableCollection<DORRARIO.Silverlight.Entities.UnidadMilitar>)(this.results[0]));
-        }
-    }
+public partial class BuscarPorFiltroCompletedEventArgs : CompletedEventArgs<ObservableCollection<UnidadMilitar>> {
+    public BuscarPorFiltroCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-public partial class ObtenerPorIdCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-    
-    private object[] results;
-    
-    public ObtenerPorIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-            base(exception, cancelled, userState) {
-        this.results = results;
-    }
-    
-    public DORRARIO.Silverlight.Entities.UnidadMilitar Result {
-        get {
-            base.RaiseExceptionIfNecessary();
-            return ((DORRARIO.Silverlight.Entities.UnidadMilitar)(this.results[0]));
-        }
-    }
+public partial class ObtenerPorIdCompletedEventArgs : CompletedEventArgs<UnidadMilitar> {
+    public ObtenerPorIdCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-public partial class GuardarCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-    
-    private object[] results;
-    
-    public GuardarCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-            base(exception, cancelled, userState) {
-        this.results = results;
-    }
-    
-    public DORRARIO.Silverlight.Entities.UnidadMilitar Result {
-        get {
-            base.RaiseExceptionIfNecessary();
-            return ((DORRARIO.Silverlight.Entities.UnidadMilitar)(this.results[0]));
-        }
-    }
+public partial class GuardarCompletedEventArgs : CompletedEventArgs<UnidadMilitar> {
+    public GuardarCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-public partial class ObtenerTodasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-    
-    private object[] results;
-    
-    public ObtenerTodasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-            base(exception, cancelled, userState) {
-        this.results = results;
-    }
-    
-    public System.Collections.ObjectModel.ObservableCollection<DORRARIO.Silverlight.Entities.UnidadMilitar> Result {
-        get {
-            base.RaiseExceptionIfNecessary();
-            return ((System.Collections.ObjectModel.ObservableCollection<DORRARIO.Silverlight.Entities.UnidadMilitar>)(this.results[0]));
-        }
-    }
+public partial class ObtenerTodasCompletedEventArgs : CompletedEventArgs<ObservableCollection<UnidadMilitar>> {
+    public ObtenerTodasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
-
 }
