@@ -96,8 +96,6 @@ namespace TsqlPostgres
                 return true;
             if (token.Is("update"))
                 return !previous.Is("for");
-            if (token.Is("set"))
-                return false;
             if (!token.Is("select"))
                 return false;
             if (previous.Is("union") || previous.Is("all") || previous.Is("except") || previous.Is("intersect"))
