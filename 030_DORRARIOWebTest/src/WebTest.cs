@@ -85,6 +85,20 @@ namespace DORRARIO.Web.Test
         }
 
         [TestMethod]
+        public void DeletingARoleThatHasUsers_ShowsWhyItIsRefused_AndKeepsTheRole()
+        {
+            var rol = new DUA_RolAccesoDatos().Insert(new DUA_Rol { Nombre = Unique("EnUso") });
+            new DUA_UsuarioAccesoDatos().Insert(new DUA_Usuario { Nombre = Unique("usa"), Contrasena = "clave", Rol = rol });
+            var admin = Navegador.Ingresar("admin", "admin");
+
+            var rechazo = admin.Post("Rol/Delete/" + rol.Id);
+            Assert.AreEqual(HttpStatusCode.OK, rechazo.StatusCode);
+            StringAssert.Contains(Navegador.Texto(rechazo), "No se puede eliminar");
+            StringAssert.Contains(Navegador.Texto(rechazo), "<dd>" + rol.Nombre + "</dd>");
+            StringAssert.Contains(Navegador.Texto(admin.Get("Rol/FilterList?filtro=" + rol.Nombre)), "<td>" + rol.Nombre + "</td>");
+        }
+
+        [TestMethod]
         public void UsuariosByRol_AndLockingTheRole_AnswerInJson()
         {
             var rol = new DUA_RolAccesoDatos().Insert(new DUA_Rol { Nombre = Unique("Bloqueo") });

@@ -72,16 +72,18 @@ namespace Braradex.Mvc.Controller
         [HttpPost, ActionName("Delete")]
         public virtual ActionResult DeleteConfirmed(int id)
         {
+            // Loaded once: a refused delete rolls back and closes the session the service reads with.
+            T entity = Service.ObtenerPorId(id);
             try
             {
-                Service.Eliminar(Service.ObtenerPorId(id));
+                Service.Eliminar(entity);
                 return RedirectToAction("FilterList");
             }
             catch (Exception ex)
             {
                 ModelState.AddModelError(string.Empty, ex.Message);
                 ViewBag.Error = MessageError(ModelState);
-                return View("Delete", Service.ObtenerPorId(id));
+                return View("Delete", entity);
             }
         }
 
