@@ -76,9 +76,22 @@ namespace DORRARIO.AccesoDatos.Entidades
 
         #region No almacenadas
 
-        public virtual string FechaNacimientoString { get; set; }
+        private string fechaNacimientoString;
+        private string fechaEgresoString;
 
-        public virtual string FechaEgresoString { get; set; }
+        /// <summary>The text the birth date is saved from; until one is set, the stored date as text.</summary>
+        public virtual string FechaNacimientoString
+        {
+            get { return fechaNacimientoString ?? FechaNacimiento?.ToString("o"); }
+            set { fechaNacimientoString = value; }
+        }
+
+        /// <summary>The text the graduation date is saved from; until one is set, the stored date as text.</summary>
+        public virtual string FechaEgresoString
+        {
+            get { return fechaEgresoString ?? FechaEgreso?.ToString("o"); }
+            set { fechaEgresoString = value; }
+        }
 
         public virtual string NombreCompleto
         {

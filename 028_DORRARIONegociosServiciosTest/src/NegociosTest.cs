@@ -82,7 +82,7 @@ namespace DORRARIO.Negocios.Servicios.Test
         }
 
         [TestMethod]
-        public void Personal_IsSavedFromDateStrings_FoundByName_AndPaged()
+        public void Personal_IsSavedFromDateStrings_FoundByName_Paged_AndKeepsItsDatesWhenSavedAgain()
         {
             var p = new Promocion();
             var negocios = new PersonaNegocios();
@@ -95,6 +95,13 @@ namespace DORRARIO.Negocios.Servicios.Test
             var pagina = negocios.PaginarPorFiltro(p.Tag, 2, 1);
             Assert.AreEqual(3, pagina.Count);
             Assert.AreEqual(p.Personas[2].Id, pagina.Items.Single().Id);
+
+            persona.Email = p.Tag + "@ejercito.mil";
+            negocios.Guardar(persona);
+            CloseSession();
+            var guardada = new PersonaNegocios().ObtenerPorId(persona.Id);
+            Assert.AreEqual(new DateTime(1998, 3, 2), guardada.FechaNacimiento);
+            Assert.AreEqual(Promocion.Egreso, guardada.FechaEgreso);
         }
 
         [TestMethod]
