@@ -2,13 +2,17 @@ using System;
 using System.Collections.ObjectModel;
 using System.Configuration;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Threading;
 using Braradex.DUA.Negocios.Servicios;
 using Braradex.Silverlight.ViewModel.Data;
 using Braradex.WCF;
+using DORRARIO.Negocios.Servicios;
 using DORRARIO.Silverlight.Entities;
 using DORRARIO.Silverlight.WCFClient.FuerzaCliente;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -84,6 +88,28 @@ namespace DORRARIO.Silverlight.DataService.Test
 
             Assert.IsTrue(listo.Wait(TimeSpan.FromSeconds(30)));
             Assert.IsNotNull(todas);
+        }
+
+        [TestMethod]
+        public void ACallWithTheCookieOfASignedInUser_RunsInThatUsersSession()
+        {
+            var cookies = new CookieContainer();
+            var web = new HttpClient(new HttpClientHandler { CookieContainer = cookies, AllowAutoRedirect = false });
+            var ingreso = web.PostAsync(new Uri(Servicios, "../Login/Index"), new FormUrlEncodedContent(new Dictionary<string, string> { { "Usuario", "admin" }, { "Contrasena", "admin" } })).Result;
+            Assert.AreEqual(HttpStatusCode.Found, ingreso.StatusCode);
+
+            var binding = new CustomBinding(new BinaryMessageEncodingBindingElement(), new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue });
+            var canal = new ChannelFactory<IPersonaArmaNegociosServicio>(binding, new EndpointAddress(new Uri(Servicios, "PersonaArmaNegocios.svc"))).CreateChannel();
+            var arma = new DORRARIO.AccesoDatos.Entidades.PersonaArma { PersonaId_FK = 1, Descripcion = "Por WCF" };
+            Assert.ThrowsException<FaultException>(() => canal.Guardar(arma));
+
+            using (new OperationContextScope((IContextChannel)canal))
+            {
+                var peticion = new HttpRequestMessageProperty();
+                peticion.Headers[HttpRequestHeader.Cookie] = cookies.GetCookieHeader(Servicios);
+                OperationContext.Current.OutgoingMessageProperties[HttpRequestMessageProperty.Name] = peticion;
+                Assert.AreEqual("admin", canal.Guardar(arma).ActualizadoPor);
+            }
         }
 
         [TestMethod]

@@ -1,10 +1,14 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
+using System.Web.SessionState;
 using Braradex.DataAccess.Hibernate.SessionManagement;
 using NHibernate.Proxy;
 
@@ -17,7 +21,9 @@ namespace DORRARIO.Web.Servicios
     /// be made on another thread than the one that runs the call. So, on the thread that runs it,
     /// what an earlier call left there (an unfinished transaction, its session) is rolled back and
     /// closed, the service object is made anew, and the lazy references of the result are loaded
-    /// before the session can go.
+    /// before the session can go. A call that carries the cookie of a web session runs with that
+    /// session's values (the session context: its user, period, key...) in its call context, which
+    /// are taken off the thread after the call.
     /// </summary>
     public class NHibernateSessionPerCall : IEndpointBehavior
     {
@@ -75,8 +81,33 @@ namespace DORRARIO.Web.Servicios
             public object Invoke(object instance, object[] inputs, out object[] outputs)
             {
                 DefaultNHSessionManager.Instance.RollbackTransaction();
-                object result = inner.Invoke(Activator.CreateInstance(service), inputs, out outputs);
-                return Unproxy(result, returnType, new HashSet<object>());
+                HttpSessionState session = CallerSession();
+                string[] names = session == null ? new string[0] : session.Keys.Cast<string>().ToArray();
+                foreach (string name in names)
+                    CallContext.SetData(name, session[name]);
+                try
+                {
+                    object result = inner.Invoke(Activator.CreateInstance(service), inputs, out outputs);
+                    return Unproxy(result, returnType, new HashSet<object>());
+                }
+                finally
+                {
+                    foreach (string name in names)
+                        CallContext.FreeNamedDataSlot(name);
+                }
+            }
+
+            /// <summary>The web session whose cookie the call's HTTP request carries, if it is live.</summary>
+            private static HttpSessionState CallerSession()
+            {
+                object property;
+                if (!OperationContext.Current.IncomingMessageProperties.TryGetValue(HttpRequestMessageProperty.Name, out property))
+                    return null;
+                string cookies = ((HttpRequestMessageProperty)property).Headers["Cookie"] ?? string.Empty;
+                string id = cookies.Split(';').Select(c => c.Trim().Split(new[] { '=' }, 2))
+                    .Where(c => c.Length == 2 && c[0] == "ASP.NET_SessionId").Select(c => c[1]).FirstOrDefault();
+                HttpSessionState session;
+                return id != null && MvcApplication.Sessions.TryGetValue(id, out session) ? session : null;
             }
 
             public IAsyncResult InvokeBegin(object instance, object[] inputs, AsyncCallback callback, object state)
