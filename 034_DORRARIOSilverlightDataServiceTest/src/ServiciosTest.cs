@@ -1,8 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Configuration;
 using System.IO;
-using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -36,6 +36,13 @@ namespace DORRARIO.Silverlight.DataService.Test
             llamar();
             Assert.IsTrue(listo.Wait(TimeSpan.FromSeconds(30)), "no answer from the service");
             return recibido;
+        }
+
+        /// <summary>A channel of the contract on the service's binding: binary message encoding over HTTP.</summary>
+        private static T Canal<T>(string servicio)
+        {
+            var binding = new CustomBinding(new BinaryMessageEncodingBindingElement(), new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue });
+            return new ChannelFactory<T>(binding, new EndpointAddress(new Uri(Servicios, servicio))).CreateChannel();
         }
 
         [TestMethod]
@@ -98,8 +105,7 @@ namespace DORRARIO.Silverlight.DataService.Test
             var ingreso = web.PostAsync(new Uri(Servicios, "../Login/Index"), new FormUrlEncodedContent(new Dictionary<string, string> { { "Usuario", "admin" }, { "Contrasena", "admin" } })).Result;
             Assert.AreEqual(HttpStatusCode.Found, ingreso.StatusCode);
 
-            var binding = new CustomBinding(new BinaryMessageEncodingBindingElement(), new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue });
-            var canal = new ChannelFactory<IPersonaArmaNegociosServicio>(binding, new EndpointAddress(new Uri(Servicios, "PersonaArmaNegocios.svc"))).CreateChannel();
+            var canal = Canal<IPersonaArmaNegociosServicio>("PersonaArmaNegocios.svc");
             var arma = new DORRARIO.AccesoDatos.Entidades.PersonaArma { PersonaId_FK = 1, Descripcion = "Por WCF" };
             Assert.ThrowsException<FaultException>(() => canal.Guardar(arma));
 
@@ -115,8 +121,7 @@ namespace DORRARIO.Silverlight.DataService.Test
         [TestMethod]
         public void DuaServices_SendUsersWithTheirLazilyLoadedRoles()
         {
-            var binding = new CustomBinding(new BinaryMessageEncodingBindingElement(), new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue });
-            var canal = new ChannelFactory<IUsuarioNegociosServicio>(binding, new EndpointAddress(new Uri(Servicios, "DUA_UsuarioNegocios.svc"))).CreateChannel();
+            var canal = Canal<IUsuarioNegociosServicio>("DUA_UsuarioNegocios.svc");
 
             var admin = canal.ObtenerTodas().Single(u => u.Nombre == "admin");
             Assert.AreEqual("Administrador", admin.Rol.Nombre);
