@@ -90,7 +90,9 @@ namespace DORRARIO.Negocios
             }
             else
             {
-                this.accesoDatos.Update(entidad);
+                // The duplicate check may have loaded this posting into the session, so an edit
+                // handed in as another object is merged.
+                entidad = this.accesoDatos.Save(entidad);
             }
             return entidad;
         }

@@ -42,8 +42,9 @@ namespace DORRARIO.Negocios.Servicios.Test
             Assert.AreEqual(p.Usuarios[0].Nombre, destino.RegistradoPor);
             Assert.ThrowsException<DestinoNoPuedeSerDuplicadoExcepcion>(() => new UnidadMilitarNegocios().GetOpcionesDeDestino());
             Assert.ThrowsException<DestinoNoPuedeSerDuplicadoExcepcion>(() => new DestinoAsignadoNegocios().GuardarDestinoElegido(opcion.GuidRequerimiento));
+            CloseSession();
 
-            // The posting itself can still be edited, in its own period.
+            // The posting itself can still be edited, in its own period, as a client hands it in.
             destino.Observaciones = "Confirmado";
             new DestinoAsignadoNegocios().Guardar(destino);
             CloseSession();
