@@ -44,10 +44,14 @@ namespace Braradex.DataAccess.Hibernate
         {
 
             // Opens a transaction only when none is active, so a call inside an outer transaction
-            // joins it and leaves the commit to the outer owner.
+            // joins it and leaves the commit to the outer owner. A session given by the caller
+            // runs it itself; otherwise the manager opens it on the thread session.
             if ( !Session.Transaction.IsActive)
             {
-                NHSessionManagerFactory.GetSessionManager().BeginTransaction();
+                if (externalSession != null)
+                    externalSession.BeginTransaction();
+                else
+                    NHSessionManagerFactory.GetSessionManager().BeginTransaction();
                 transactionBegins = true;
             }
 
@@ -65,11 +69,15 @@ namespace Braradex.DataAccess.Hibernate
                     // The manager sets FlushMode.Never on sessions, so pending changes reach the
                     // database only through this explicit flush.
                     sess.Flush();
-                    NHSessionManagerFactory.GetSessionManager().CommitTransaction();
-                    // A session passed in by the caller belongs to the caller and is left open.
+                    if (externalSession != null)
+                        sess.Transaction.Commit();
+                    else
+                        NHSessionManagerFactory.GetSessionManager().CommitTransaction();
+                    // A session passed in by the caller belongs to the caller and is left open; the
+                    // thread session is closed and cleared from the manager, so the next call gets a new one.
                     if (externalSession == null)
                     {
-                        sess.Close();
+                        NHSessionManagerFactory.GetSessionManager().CloseSession();
                         sess.Dispose();
                     }
                     transactionBegins = false;
@@ -96,8 +104,14 @@ namespace Braradex.DataAccess.Hibernate
         {
            
 
-           // The manager also closes the thread session after rolling back.
+           // A transaction running on the caller's session is rolled back there. The manager also
+           // closes the thread session after rolling back.
+           if (externalSession != null && externalSession.IsOpen && externalSession.Transaction.IsActive)
+               externalSession.Transaction.Rollback();
            NHSessionManagerFactory.GetSessionManager().RollbackTransaction();
+           // What this object had begun has ended, so later calls open and commit their own.
+           transactionBegins = false;
+           transactionBeginsBatch = false;
         }
 
 

@@ -5,8 +5,8 @@ using System.ComponentModel;
 namespace Braradex.WCF
 {
     /// <summary>
-    /// Bridges a typed completed event to a callback and detaches itself after one successful
-    /// delivery.
+    /// Bridges a typed completed event to a callback and detaches itself at its own call's
+    /// completion.
     /// </summary>
     internal class InternalActionOf<EventArgs, TResult, TUserState> where EventArgs : AsyncCompletedEventArgs
     {
@@ -22,6 +22,15 @@ namespace Braradex.WCF
 
         internal void OnActionExecuted(Object args, EventArgs e)
         {
+            // The call passed this object as its user state: another call's completion is not
+            // this one's. Its own completion removes the handler, whatever its outcome.
+            if (e.UserState != this)
+                return;
+            this.EventInfo.RemoveEventHandler(Proxy, Delegate);
+            // After an error or cancellation there is no Result to read.
+            if (e.Error != null || e.Cancelled)
+                return;
+
             // The Result property is found by reflection because AsyncCompletedEventArgs has no
             // common Result member.
             PropertyInfo propResult = e.GetType().GetProperty("Result", BindingFlags.Instance | BindingFlags.Public);
@@ -29,16 +38,14 @@ namespace Braradex.WCF
             if (propResult != null)
             {
                 Object result = propResult.GetValue(e, null);
-                // A null Result, such as after an error or cancellation, or a result type that
-                // does not fit TResult, skips the callback and keeps the handler attached.
+                // A null Result, or a result type that does not fit TResult, skips the callback.
                 if (result != null)
                 {
                     if (typeof(TResult).IsAssignableFrom(propResult.PropertyType))
                     {
-                        // UserState is cast to TUserState, so a caller state of another type
-                        // throws here before the handler is removed.
-                        action((TResult)result, (TUserState)e.UserState);
-                        this.EventInfo.RemoveEventHandler(Proxy, Delegate);
+                        // The caller's user state is cast to TUserState, so a state of another
+                        // type throws here.
+                        action((TResult)result, (TUserState)UserState);
                     }
                 }
             }
@@ -47,12 +54,13 @@ namespace Braradex.WCF
         public EventHandler<EventArgs> Delegate { get { return eventHandler; } set { eventHandler = value; } }
         public EventInfo EventInfo { get { return eventInfo; } set { eventInfo = value; } }
         public object Proxy { get { return proxy; } set { proxy = value; } }
+        public object UserState { get; set; }
 
     }
 
     /// <summary>
-    /// Same bridge without user state; it detaches after the first non-null result that can be
-    /// assigned to TResult.
+    /// Same bridge without the caller's user state; the callback gets a non-null result that can
+    /// be assigned to TResult.
     /// </summary>
     internal class InternalActionOf<EventArgs, TResult> where EventArgs : AsyncCompletedEventArgs
     {
@@ -68,6 +76,12 @@ namespace Braradex.WCF
 
         internal void OnActionExecuted(Object args, EventArgs e)
         {
+            if (e.UserState != this)
+                return;
+            this.EventInfo.RemoveEventHandler(Proxy, Delegate);
+            if (e.Error != null || e.Cancelled)
+                return;
+
             PropertyInfo propResult = e.GetType().GetProperty("Result", BindingFlags.Instance | BindingFlags.Public);
 
             if (propResult != null)
@@ -78,7 +92,6 @@ namespace Braradex.WCF
                     if (typeof(TResult).IsAssignableFrom(propResult.PropertyType))
                     {
                         action((TResult)result);
-                        this.EventInfo.RemoveEventHandler(Proxy, Delegate);
                     }
                 }
             }

@@ -50,9 +50,9 @@ namespace Braradex.WCF
             {
                 TimeSpan t;
 
-                // The longest wait the runtime's channels take (about 24 days; Mono refuses
-                // TimeSpan.MaxValue), so open, send, receive and close practically never time out.
-                t = TimeSpan.FromMilliseconds(int.MaxValue);
+                // Ten minutes, the binding's default receive timeout: long enough for large
+                // messages, yet a call to a hung service or over a dropped network fails.
+                t = TimeSpan.FromMinutes(10);
                 custom.CloseTimeout = t;
                 custom.OpenTimeout = t;
                 custom.ReceiveTimeout = t;

@@ -31,8 +31,8 @@ namespace Braradex.WCF
                 internalAction.EventInfo = proxy.GetType().GetEvent(String.Format("{0}Completed", operationName));
                 internalAction.Delegate = new EventHandler<KEventArgs>(internalAction.OnActionExecuted); ;
                 // The handler is attached before the call starts so a fast completion is not
-                // missed. Each call adds its own handler, so concurrent calls to the same
-                // operation all see every completion.
+                // missed. Each call adds its own handler and passes it as the call's user state,
+                // so of concurrent calls to the same operation each takes only its own completion.
                 internalAction.EventInfo.AddEventHandler(proxy, internalAction.Delegate);
                 internalAction.Proxy = proxy;
 
@@ -43,14 +43,16 @@ namespace Braradex.WCF
 
                 MethodInfo[] methods = proxy.GetType().GetMethods();
                 string methodName = String.Format("{0}Async", operationName);
-                // The overload is picked only by name and argument count; when several overloads
-                // share a count, the first one reflection returns is used. With no match nothing
-                // is invoked, yet the handler stays attached.
-                var method = methods.Where(p => (p.Name == methodName) && (p.GetParameters().Length == args.Length)).FirstOrDefault();
+                // The overload is picked only by name and argument count (the arguments and the
+                // user state); when several overloads share a count, the first one reflection
+                // returns is used. With no match nothing is invoked, and the handler is removed.
+                var method = methods.Where(p => (p.Name == methodName) && (p.GetParameters().Length == args.Length + 1)).FirstOrDefault();
                 if (method != null)
                 {
-                    method.Invoke(proxy, args);
+                    method.Invoke(proxy, args.Concat(new object[] { internalAction }).ToArray());
                 }
+                else
+                    internalAction.EventInfo.RemoveEventHandler(proxy, internalAction.Delegate);
             }
         }
 
@@ -73,6 +75,12 @@ namespace Braradex.WCF
                     args = new Object[] { };
                 }
 
+                // The caller's user state is kept for the callback, and the handler goes to the
+                // service in its place, so that it knows its own completion.
+                args = args.Length > 0 ? (object[])args.Clone() : new object[] { null };
+                internalAction.UserState = args[args.Length - 1];
+                args[args.Length - 1] = internalAction;
+
                 MethodInfo[] methods = proxy.GetType().GetMethods();
                 string methodName = String.Format("{0}Async", operationName);
                 var method = methods.Where(p => (p.Name == methodName) && (p.GetParameters().Length == args.Length)).FirstOrDefault();
@@ -80,6 +88,8 @@ namespace Braradex.WCF
                 {
                     method.Invoke(proxy, args);
                 }
+                else
+                    internalAction.EventInfo.RemoveEventHandler(proxy, internalAction.Delegate);
             }
         }
 

@@ -39,11 +39,10 @@ namespace Braradex.DUA.AccesoDatos.Contexto
         /// <returns>Acceso maestro del controlador</returns>
         public DUA_AccesoMaestro BuscarPorControlador(string controlador)
         {
-            // A "%" is appended, so a controller name also matches longer names that begin with
-            // it: "Rol" matches "Rol" and "RolAcceso". The query has no ordering, so only the
-            // first row returned is kept.
+            // The controller name must match exactly, as in the access checks, so "Rol" does not
+            // find "RolAcceso"'s master access.
             ICriteria criteria = Session.CreateCriteria(typeof (DUA_AccesoMaestro));
-            criteria.Add(Restrictions.Like("Controlador", (controlador) + "%"));
+            criteria.Add(Restrictions.Eq("Controlador", controlador));
             return criteria.List<DUA_AccesoMaestro>().FirstOrDefault();
         }
     }

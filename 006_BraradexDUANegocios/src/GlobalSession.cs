@@ -35,7 +35,10 @@ namespace Braradex.DUA.Negocios {
         public bool IsAuthorizedAction(string controller, string action)
         {
             System.Console.WriteLine("Puede ejecutar la accion " + action + " del controlador : " + controller + "  ????????");
-            return true;
+            // Only a signed-in user whose role holds the action may run it.
+            var usuario = UserInfo<Braradex.DUA.AccesoDatos.Entidades.DUA_Usuario>();
+            return usuario != null
+                && Braradex.DUA.AccesoDatos.Contratos.DataFactory.Current.GetDUA_RolAccesoAccesoDatos().TieneAcceso(usuario.Rol.Id, controller, action);
         }
 
         public static T UserInfo<T>()

@@ -20,6 +20,7 @@ namespace Braradex.Utils.CodeBars {
         {
             Bitmap bmp = null;
             Graphics graphics = null;
+            Font font = null;
             try
             {
                 string message = mystring;
@@ -38,7 +39,7 @@ namespace Braradex.Utils.CodeBars {
                     text += matrixFont.GetRowStringAt(row);
                     text = string.Concat(text, Convert.ToChar(13), Convert.ToChar(10));
                 }
-                Font font = new Font("MW6 Matrix", 14f, GraphicsUnit.Pixel);
+                font = new Font("MW6 Matrix", 14f, GraphicsUnit.Pixel);
                 bmp = new Bitmap(1, 1, PixelFormat.Format32bppArgb);
                 graphics = Graphics.FromImage(bmp);
                 SizeF textSize = graphics.MeasureString(text, font);
@@ -50,8 +51,8 @@ namespace Braradex.Utils.CodeBars {
                 bmp.Dispose();
                 bmp = new Bitmap(width, height, PixelFormat.Format32bppArgb);
                 graphics = Graphics.FromImage(bmp);
-                graphics.FillRectangle(new SolidBrush(Color.White), new Rectangle(0, 0, width, height));
-                graphics.DrawString(text, font, new SolidBrush(Color.Black), 0f, 0f);
+                graphics.FillRectangle(Brushes.White, new Rectangle(0, 0, width, height));
+                graphics.DrawString(text, font, Brushes.Black, 0f, 0f);
                 return Utils.BmpToBytes(bmp);
             }
             catch (Exception ex)
@@ -63,6 +64,7 @@ namespace Braradex.Utils.CodeBars {
             {
                 if (graphics != null) graphics.Dispose();
                 if (bmp != null) bmp.Dispose();
+                if (font != null) font.Dispose();
             }
         }
 
@@ -74,10 +76,11 @@ namespace Braradex.Utils.CodeBars {
         {
             Bitmap bmp = null;
             Graphics graphics = null;
+            Font font = null;
             try
             {
                 string text = "*" + mystring + "*";
-                Font font = new Font("Free 3 of 9 Extended", 70f, GraphicsUnit.Pixel);
+                font = new Font("Free 3 of 9 Extended", 70f, GraphicsUnit.Pixel);
                 bmp = new Bitmap(1, 1, PixelFormat.Format32bppArgb);
                 graphics = Graphics.FromImage(bmp);
                 SizeF textSize = graphics.MeasureString(text, font);
@@ -89,8 +92,8 @@ namespace Braradex.Utils.CodeBars {
                 bmp.Dispose();
                 bmp = new Bitmap(width, height, PixelFormat.Format32bppArgb);
                 graphics = Graphics.FromImage(bmp);
-                graphics.FillRectangle(new SolidBrush(Color.White), new Rectangle(0, 0, width, height));
-                graphics.DrawString(text, font, new SolidBrush(Color.Black), 0f, 0f);
+                graphics.FillRectangle(Brushes.White, new Rectangle(0, 0, width, height));
+                graphics.DrawString(text, font, Brushes.Black, 0f, 0f);
                 return Utils.BmpToBytes(bmp);
             }
             catch (Exception ex)
@@ -102,6 +105,7 @@ namespace Braradex.Utils.CodeBars {
             {
                 if (graphics != null) graphics.Dispose();
                 if (bmp != null) bmp.Dispose();
+                if (font != null) font.Dispose();
             }
         }
 
@@ -112,9 +116,9 @@ namespace Braradex.Utils.CodeBars {
         {
             QrEncoder encoder = new QrEncoder(ErrorCorrectionLevel.H);
             QrCode qrCode = new QrCode();
-            // The result of TryEncode is ignored, so a failed encode reaches the renderer
-            // unchecked.
-            encoder.TryEncode(myString, out qrCode);
+            // Text that cannot be encoded, such as one too long for the level, gives null.
+            if (!encoder.TryEncode(myString, out qrCode))
+                return null;
             Renderer renderer = new Renderer(5, Brushes.Black, Brushes.White);
             MemoryStream ms = new MemoryStream();
             renderer.WriteToStream(qrCode.Matrix, ms, format);

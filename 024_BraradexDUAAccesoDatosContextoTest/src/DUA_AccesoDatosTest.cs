@@ -88,10 +88,11 @@ namespace Braradex.DUA.AccesoDatos.Contexto.Test
         }
 
         [TestMethod]
-        public void RoleAccess_IsFoundForItsControllerAndAction_AndListedForTheMenu()
+        public void RoleAccess_IsFoundForItsExactControllerAndAction_AndListedForTheMenu()
         {
             DUA_Rol rol = NewRole();
             string controller = Unique("Braradex.Controllers.");
+            Grant(rol, controller + "Acceso", "Index", false, null);
             DUA_Acceso index = Grant(rol, controller, "Index", true, null);
             Grant(rol, controller, "Save", false, true);
             var accesoDatos = new DUA_RolAccesoAccesoDatos();
@@ -101,6 +102,7 @@ namespace Braradex.DUA.AccesoDatos.Contexto.Test
             Assert.IsFalse(accesoDatos.TieneAcceso(rol.Id + 1000, controller, "Index"));
             Assert.AreEqual(index.Id, accesoDatos.GetRolAcceso(rol.Id, controller, "Index").Acceso.Id);
             Assert.IsNull(accesoDatos.GetRolAcceso(rol.Id, controller, "Delete"));
+            Assert.AreEqual(index.AccesoMaestro.Id, new DUA_AccesoMaestroAccesoDatos().BuscarPorControlador(controller).Id);
 
             var menu = accesoDatos.GetAccesosLitePorRol(rol.Id);
             Assert.AreEqual(1, menu.Count);
@@ -136,6 +138,27 @@ namespace Braradex.DUA.AccesoDatos.Contexto.Test
             Assert.ThrowsException<InsertDataException>(() => accesoDatos.Insert(new DUA_Usuario { Nombre = nombre, Contrasena = "x" }));
 
             Assert.IsFalse(new DUA_UsuarioAccesoDatos().ExisteNombreDeUsuario(nombre));
+        }
+
+        [TestMethod]
+        public void ADataAccessUsedOnAnotherThread_RunsItsTransactionsOnItsOwnSession()
+        {
+            // Made here on this thread's session; the other thread has a session of its own.
+            var accesoDatos = new DUA_RolAccesoDatos();
+            string deshecho = Unique("rol"), guardado = Unique("rol");
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                accesoDatos.BeginTransaction();
+                accesoDatos.Insert(new DUA_Rol { Nombre = deshecho });
+                accesoDatos.RollbackTransaction();
+                accesoDatos.Insert(new DUA_Rol { Nombre = guardado });
+                CloseSession();
+            }).Wait();
+            CloseSession();
+
+            var roles = new DUA_RolAccesoDatos().GetAll();
+            Assert.IsFalse(roles.Any(r => r.Nombre == deshecho));
+            Assert.IsTrue(roles.Any(r => r.Nombre == guardado));
         }
 
         [TestMethod]

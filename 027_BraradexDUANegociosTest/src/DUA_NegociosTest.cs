@@ -108,7 +108,7 @@ namespace Braradex.DUA.Negocios.Test
         }
 
         [TestMethod]
-        public void AccesosLitePorRol_AreTheMenuOfTheSessionUsersRole()
+        public void AccesosLitePorRol_AreTheMenuOfTheSessionUsersRole_WhoMayRunOnlyThose()
         {
             DUA_Rol rol = NewRole();
             var maestro = new DUA_AccesoMaestroNegocios().Guardar(new DUA_AccesoMaestro { Nombre = "Usuarios", Controlador = Unique("Ctl.") });
@@ -121,6 +121,8 @@ namespace Braradex.DUA.Negocios.Test
             Assert.AreEqual("Usuarios", menu.AccesoMaestroNombre);
             Assert.AreEqual("FilterList", menu.AccesoAccion);
             Assert.IsTrue(menu.MostrarEnMenuRapido);
+            Assert.IsTrue(new GlobalSession().IsAuthorizedAction(maestro.Controlador, "FilterList"));
+            Assert.IsFalse(new GlobalSession().IsAuthorizedAction(maestro.Controlador, "Delete"));
         }
 
         [TestMethod]

@@ -86,15 +86,30 @@ namespace DORRARIO.Silverlight.DataService.Test
         }
 
         [TestMethod]
-        public void ProxyManager_CallsAnOperationByName()
+        public void ProxyManager_CallsAnOperationByName_EachCallTakingItsOwnCompletion()
         {
+            var proxy = new ProxyManager<FuerzaWcfServicioClient, IFuerzaWcfServicio>(new Uri(Servicios, "FuerzaNegocios.svc"));
+            bool rechazadaRespondida = false;
+            proxy.InvokeOperation<Fuerza, GuardarCompletedEventArgs>("Guardar", f => rechazadaRespondida = true, (Fuerza)null);
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var nombres = new[] { "Fuerza A " + tag, "Fuerza B " + tag };
+            var guardadas = new Fuerza[2];
+            var guardando = new CountdownEvent(2);
+            for (int i = 0; i < 2; i++)
+            {
+                int n = i;
+                proxy.InvokeOperation<Fuerza, GuardarCompletedEventArgs>("Guardar", f => { guardadas[n] = f; guardando.Signal(); }, new Fuerza { Nombre = nombres[n], Codigo = "PM" });
+            }
+            Assert.IsTrue(guardando.Wait(TimeSpan.FromSeconds(30)));
+            CollectionAssert.AreEqual(nombres, guardadas.Select(f => f.Nombre).ToArray());
+
             var listo = new ManualResetEventSlim();
             ObservableCollection<Fuerza> todas = null;
-            new ProxyManager<FuerzaWcfServicioClient, IFuerzaWcfServicio>(new Uri(Servicios, "FuerzaNegocios.svc"))
-                .InvokeOperation<ObservableCollection<Fuerza>, ObtenerTodasCompletedEventArgs>("ObtenerTodas", r => { todas = r; listo.Set(); });
+            proxy.InvokeOperation<ObservableCollection<Fuerza>, ObtenerTodasCompletedEventArgs>("ObtenerTodas", r => { todas = r; listo.Set(); });
 
             Assert.IsTrue(listo.Wait(TimeSpan.FromSeconds(30)));
-            Assert.IsNotNull(todas);
+            Assert.IsTrue(todas.Any(f => f.Nombre == nombres[1]));
+            Assert.IsFalse(rechazadaRespondida);
         }
 
         [TestMethod]

@@ -24,5 +24,10 @@ namespace Braradex.DataAccess.Hibernate.SessionManagement
         {
             return DefaultNHSessionManager.Instance.GetSession();
         }
+
+        public void CloseSession()
+        {
+            DefaultNHSessionManager.Instance.CloseSession();
+        }
     }
 }

@@ -17,6 +17,8 @@ namespace Braradex.DataAccess.Hibernate.SessionManagement
 
         ISession GetSession();
 
+        void CloseSession();
+
     }
 
 
