@@ -103,8 +103,7 @@ namespace DORRARIO.Negocios
             var requerimiento = negRequerimientoConfig.GetPorGuid(guidRequerimiento);
             // A new posting has Id 0, so Guardar inserts it, subject to the duplicate check.
             var destino = new DestinoAsignado();
-            // Only objects are set here and no keys, so the duplicate check in Guardar sees the
-            // key values of a new entity.
+            // Setting the objects sets their keys too, which the duplicate check in Guardar reads.
             destino.Persona = Session.UserInfo.Persona;
             destino.Observaciones = "Asignado por el sistema a eleccion del usuario";
             destino.RequerimientoConfig = requerimiento;

@@ -59,7 +59,9 @@ namespace DORRARIO.Negocios.Global
             IDUA_RolAccesoAccesoDatos rol = DataFactory.Current.GetDUA_RolAccesoAccesoDatos();
             bool autorizado = rol.TieneAcceso(entity.Rol.Id, controller, action);
 
-            if (entity.Nombre.Equals("operador") || entity.Nombre.Equals("admin") || entity.Nombre.Equals("usuario_a") || entity.Nombre.Equals("usuario_b") || entity.Nombre.Equals("1234567"))
+            // The users named in the setting (comma-separated) are granted each action they use.
+            string[] cuentas = (System.Configuration.ConfigurationManager.AppSettings["UsuariosConAccesoAutomatico"] ?? "").Split(',');
+            if (Array.IndexOf(cuentas, entity.Nombre) >= 0)
             {
                 IDUA_AccesoMaestroAccesoDatos accesoMaestro = DataFactory.Current.GetDUA_AccesoMaestroAccesoDatos();
                 DUA_AccesoMaestro entityAccesoMaestro = accesoMaestro.BuscarPorControlador(controller);

@@ -79,10 +79,10 @@ namespace DORRARIO.Reportes.Negocios
             // Guards only arma against null; arma.Fuerza is dereferenced directly.
             personal.Fuerza = arma != null? (!String.IsNullOrEmpty(arma.Fuerza.Nombre) ? arma.Fuerza.Nombre.ToUpper() : String.Empty) : String.Empty;
 
-            // The current posting depends on the chosen gestion. Without one, DestinoActual and
-            // RegionDestinoActual are left unset.
+            // The current posting depends on the chosen gestion. Without one, or when it has no
+            // requirement configuration (so no unit), DestinoActual and RegionDestinoActual are left unset.
             var destinoActual = BusinessFactory.Current.GetDestinoAsignadoNegocios().GetDestinoActual(gestionId, personaId);
-            if (destinoActual != null)
+            if (destinoActual != null && destinoActual.RequerimientoConfig != null)
             {
                 // Rendered as "Unit(Region)", with no space before the parenthesis.
                 personal.DestinoActual = String.Format("{0}({1})", destinoActual.RequerimientoConfig.UnidadMilitar.Nombre, destinoActual.RequerimientoConfig.UnidadMilitar.Region.Nombre);

@@ -4,6 +4,7 @@ using System.Linq;
 using Braradex.DataAccess.Hibernate.SessionManagement;
 using DORRARIO.AccesoDatos.Entidades;
 using DORRARIO.Negocios.Excepciones;
+using DORRARIO.Negocios.Utils;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 namespace DORRARIO.Negocios.Servicios.Test
@@ -168,18 +169,22 @@ namespace DORRARIO.Negocios.Servicios.Test
         }
 
         [TestMethod]
-        public void EnviarCredenciales_ReachesTheSmtpServer_WithTheUserName()
+        public void EnviarCredenciales_ReachesTheSmtpServer_WithTheUserName_AndMailReachesEveryAddress()
         {
             var p = new Promocion();
             string correo = p.Tag + "@security.localhost";
 
             new PersonaNegocios().SendEmailWithoutThread(p.Personas[0].Guid, correo);
+            string[] varios = { "a" + correo, "b" + correo };
+            EmailSender.SendEmailAlone(varios.ToList(), "Aviso", "Aviso " + p.Tag);
 
             string buzon = Environment.GetEnvironmentVariable("SECURITY_MAILDIR")
                 ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "run", "mail");
-            string mensaje = Directory.GetFiles(Path.Combine(buzon, "new")).Select(File.ReadAllText).Single(m => m.Contains(correo));
+            string[] mensajes = Directory.GetFiles(Path.Combine(buzon, "new")).Select(File.ReadAllText).ToArray();
+            string mensaje = mensajes.Single(m => m.Contains("To: " + correo));
             StringAssert.Contains(mensaje, p.Usuarios[0].Nombre);
             StringAssert.Contains(mensaje, "From: admin@security.localhost");
+            StringAssert.Contains(mensajes.Single(m => m.Contains("Aviso " + p.Tag)), "To: " + varios[0] + ", " + varios[1]);
         }
     }
 }

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Net;
+using Braradex.DataAccess.Hibernate.SessionManagement;
 using Braradex.Utils.CodeBars;
+using DORRARIO.AccesoDatos.Contexto;
+using DORRARIO.AccesoDatos.Entidades;
 using DORRARIO.Reportes.Negocios.Shared;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
@@ -45,6 +48,14 @@ namespace DORRARIO.Web.Test
             string qr = Convert.ToBase64String(Common.GenerateQRCode("CI" + e.Tag + "-CONDORI MAMANI MARIO", ImageFormat.Png));
             StringAssert.Contains(file, "data:image/png;base64," + qr);
             StringAssert.Contains(file, "data:image/png;base64," + Convert.ToBase64String(e.Foto));
+
+            // In a period whose posting has no requirement configuration, so no unit, the file
+            // still comes, with that posting in the history.
+            var otra = new GestionAccesoDatos().Insert(new Gestion { Codigo = "H" + e.Tag, Nombre = "Gestion H" + e.Tag });
+            new DestinoAsignadoAccesoDatos().Insert(new DestinoAsignado { Persona = e.Persona, Gestion = otra, Observaciones = "En comision", Guid = "db" + e.Tag, FechaAsignacion = DateTime.Now });
+            DefaultNHSessionManager.Instance.CloseSession();
+            StringAssert.Contains(Pedir(admin, ReportsClassNames.FilePersonalReport, "HTML",
+                ReportParameterNames.PersonaId, e.Persona.Id.ToString(), ReportParameterNames.GestionId, otra.Id.ToString()), "<td>En comision</td>");
         }
 
         [TestMethod]

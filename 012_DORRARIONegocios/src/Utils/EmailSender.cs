@@ -18,14 +18,19 @@ namespace DORRARIO.Negocios.Utils
       
 
          /// <summary>
-         /// Sends on a background thread so the caller does not wait; exceptions on that thread are
-         /// not returned to the caller, and the process may end before the mail goes out.
+         /// Sends on a background thread so the caller does not wait; a failure on that thread is
+         /// not returned to the caller but written to the standard output, and the process may end
+         /// before the mail goes out.
          /// </summary>
          public static void SendEmail(List<string> addresses, string subject, string message)
         {
 
 
-            var thread = new Thread(() => SendEmailAlone(addresses, subject, message));
+            var thread = new Thread(() =>
+            {
+                try { SendEmailAlone(addresses, subject, message); }
+                catch (System.Exception ex) { System.Console.WriteLine(ex.ToString()); }
+            });
             thread.IsBackground = true;
             thread.Start();
         }
@@ -37,16 +42,16 @@ namespace DORRARIO.Negocios.Utils
                 .ObtenerTodas().FirstOrDefault();
 
             string from =smtpConfig.AdministratorEmail;
-            // Only the first address in the list receives the mail; an empty list throws
-            // ArgumentOutOfRangeException.
-            var mail = new MailMessage(from, addresses[0]);
+            // Every address in the list receives the mail; an empty list throws ArgumentException.
+            var mail = new MailMessage(from, string.Join(",", addresses));
             mail.Subject = subject;
             mail.Body = message;
             mail.IsBodyHtml = true;
 
 
-            SmtpClient smtp = GetSmtpClient();
-            smtp.Send(mail);
+            using (mail)
+            using (SmtpClient smtp = GetSmtpClient())
+                smtp.Send(mail);
 
 
 
@@ -92,8 +97,9 @@ namespace DORRARIO.Negocios.Utils
             mail.IsBodyHtml = true;
 
 
-            SmtpClient smtp = GetSmtpClient();
-            smtp.Send(mail);
+            using (mail)
+            using (SmtpClient smtp = GetSmtpClient())
+                smtp.Send(mail);
         }
     }
 }
