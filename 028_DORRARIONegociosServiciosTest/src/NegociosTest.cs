@@ -45,11 +45,15 @@ namespace DORRARIO.Negocios.Servicios.Test
             Assert.ThrowsException<DestinoNoPuedeSerDuplicadoExcepcion>(() => new DestinoAsignadoNegocios().GuardarDestinoElegido(opcion.GuidRequerimiento));
             CloseSession();
 
-            // The posting itself can still be edited, in its own period, as a client hands it in.
+            // The posting itself can still be edited, as a client hands it in, and stays in its own
+            // period when the session has moved on to another.
+            Braradex.Mvc.Security.SessionContext<object>.PeriodTag = new GestionNegocios().Guardar(new Gestion { Nombre = "Siguiente " + p.Tag, Codigo = "S" + p.Tag });
             destino.Observaciones = "Confirmado";
             new DestinoAsignadoNegocios().Guardar(destino);
             CloseSession();
-            Assert.AreEqual("Confirmado", new DestinoAsignadoNegocios().ObtenerPorGuid(destino.Guid).Observaciones);
+            var confirmado = new DestinoAsignadoNegocios().ObtenerPorGuid(destino.Guid);
+            Assert.AreEqual("Confirmado", confirmado.Observaciones);
+            Assert.AreEqual(p.Gestion.Id, confirmado.Gestion.Id);
 
             p.Ingresar(1);
             Assert.AreEqual(1, new UnidadMilitarNegocios().GetOpcionesDeDestino().Single().Disponibles);
