@@ -18,7 +18,7 @@ bash database/create.sh --if-missing
 bash mail/start.sh
 
 if [ ! -f run/fastcgi.pid ] || ! kill -0 "$(cat run/fastcgi.pid)" 2>/dev/null; then
-    nohup fastcgi-mono-server4 /applications=/:"$ROOT/029_DORRARIOWeb" /socket=tcp:127.0.0.1:"$FASTCGI_PORT" \
+    nohup fastcgi-mono-server4 /applications=/:"$ROOT/DORRARIO.Web" /socket=tcp:127.0.0.1:"$FASTCGI_PORT" \
         /loglevels=Standard /logfile="$ROOT/run/fastcgi-server.log" > run/fastcgi.log 2>&1 &
     echo $! > run/fastcgi.pid
 fi
@@ -34,7 +34,7 @@ http {
     fastcgi_temp_path $ROOT/run/nginx;
     server {
         listen 127.0.0.1:$PORT;
-        root $ROOT/029_DORRARIOWeb;
+        root $ROOT/DORRARIO.Web;
         location / {
             include /etc/nginx/fastcgi_params;
             fastcgi_param PATH_INFO "";
