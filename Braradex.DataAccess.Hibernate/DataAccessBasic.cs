@@ -34,8 +34,7 @@ namespace Braradex.DataAccess.Hibernate
         {
                       
             // Returns null when no row has this id.
-            T obj =  Session.Get<T>(id);
-            return obj;
+            return Session.Get<T>(id);
         }
 
         

@@ -23,13 +23,13 @@ namespace Braradex.DataAccess.Hibernate.SessionManagement
                                 
         public static NHSessionManagerConfigSection GetConfig()
         {
-            NHSessionManagerConfigSection someSimpleSection =
+            NHSessionManagerConfigSection section =
                 (NHSessionManagerConfigSection)
                     System.Configuration.ConfigurationManager.GetSection("Sda-NH-sessionmanagement-configuration");
             // Without the section in the configuration file, defaults apply and the default
             // adapter is used.
-            if (someSimpleSection != null)
-                return someSimpleSection;
+            if (section != null)
+                return section;
 
             return new NHSessionManagerConfigSection();
         }

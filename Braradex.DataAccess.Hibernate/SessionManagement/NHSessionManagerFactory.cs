@@ -11,9 +11,7 @@ namespace Braradex.DataAccess.Hibernate.SessionManagement
 
             // A new manager instance is created by reflection on every call, so shared state must
             // live in the thread context.
-            INHSessionManager iSessMgr = Reflection.Create<INHSessionManager>(config.ManagerType);
-
-            return iSessMgr;
+            return Reflection.Create<INHSessionManager>(config.ManagerType);
 
         }
     }
