@@ -6,7 +6,7 @@ namespace Braradex.Silverlight.Maps.CustomPushPin
 {
     /// <summary>
     /// How a CustomPushpin looks: its icon (an element of its own, or an image from IconUri of the
-    /// given size, shifted by IconOffset) and its label (text, colour, size, shifted by TextOffet).
+    /// given size, shifted by IconOffset) and its label (text, colour, size, shifted by TextOffset).
     /// </summary>
     public class CustomIconSpecification
     {
@@ -26,6 +26,6 @@ namespace Braradex.Silverlight.Maps.CustomPushPin
 
         public double FontSize { get; set; }
 
-        public Point TextOffet { get; set; }
+        public Point TextOffset { get; set; }
     }
 }

@@ -58,7 +58,7 @@ namespace Braradex.Silverlight.Maps.CustomPushPin
                     // IconUri, and with neither set the pin shows only the label.
                     textBlock.Text = value.TextContent;
                     // With centered alignment, a left/top margin shifts the label by half its
-                    // value. A TextOffet of (10, 6) moves it 5 right and 3 down.
+                    // value. A TextOffset of (10, 6) moves it 5 right and 3 down.
                     textBlock.TextAlignment = TextAlignment.Center;
                     textBlock.HorizontalAlignment = HorizontalAlignment.Center;
                     textBlock.VerticalAlignment = VerticalAlignment.Center;
@@ -66,7 +66,7 @@ namespace Braradex.Silverlight.Maps.CustomPushPin
                     textBlock.FontSize = value.FontSize;
 
                     // Offset the text block in the pin
-                    textBlock.Margin = new Thickness(value.TextOffet.X, value.TextOffet.Y, 0, 0);
+                    textBlock.Margin = new Thickness(value.TextOffset.X, value.TextOffset.Y, 0, 0);
 
                     // Add the text visual to the pushpin visual tree
                     PushpinBase.Children.Add(textBlock);
