@@ -8,10 +8,10 @@ namespace Braradex.WCF
     /// Bridges a typed completed event to a callback and detaches itself at its own call's
     /// completion.
     /// </summary>
-    internal class InternalActionOf<EventArgs, TResult, TUserState> where EventArgs : AsyncCompletedEventArgs
+    internal class InternalActionOf<TEventArgs, TResult, TUserState> where TEventArgs : AsyncCompletedEventArgs
     {
         Action<TResult, TUserState> action;
-        EventHandler<EventArgs> eventHandler;
+        EventHandler<TEventArgs> eventHandler;
         EventInfo eventInfo;
         object proxy;
 
@@ -20,7 +20,7 @@ namespace Braradex.WCF
             this.action = action;
         }
 
-        internal void OnActionExecuted(Object args, EventArgs e)
+        internal void OnActionExecuted(Object args, TEventArgs e)
         {
             // The call passed this object as its user state: another call's completion is not
             // this one's. Its own completion removes the handler, whatever its outcome.
@@ -51,7 +51,7 @@ namespace Braradex.WCF
             }
         }
 
-        public EventHandler<EventArgs> Delegate { get { return eventHandler; } set { eventHandler = value; } }
+        public EventHandler<TEventArgs> Delegate { get { return eventHandler; } set { eventHandler = value; } }
         public EventInfo EventInfo { get { return eventInfo; } set { eventInfo = value; } }
         public object Proxy { get { return proxy; } set { proxy = value; } }
         public object UserState { get; set; }
@@ -62,10 +62,10 @@ namespace Braradex.WCF
     /// Same bridge without the caller's user state; the callback gets a non-null result that can
     /// be assigned to TResult.
     /// </summary>
-    internal class InternalActionOf<EventArgs, TResult> where EventArgs : AsyncCompletedEventArgs
+    internal class InternalActionOf<TEventArgs, TResult> where TEventArgs : AsyncCompletedEventArgs
     {
         Action<TResult> action;
-        EventHandler<EventArgs> eventHandler;
+        EventHandler<TEventArgs> eventHandler;
         EventInfo eventInfo;
         object proxy;
 
@@ -74,7 +74,7 @@ namespace Braradex.WCF
             this.action = action;
         }
 
-        internal void OnActionExecuted(Object args, EventArgs e)
+        internal void OnActionExecuted(Object args, TEventArgs e)
         {
             if (e.UserState != this)
                 return;
@@ -97,7 +97,7 @@ namespace Braradex.WCF
             }
         }
 
-        public EventHandler<EventArgs> Delegate { get { return eventHandler; } set { eventHandler = value; } }
+        public EventHandler<TEventArgs> Delegate { get { return eventHandler; } set { eventHandler = value; } }
         public EventInfo EventInfo { get { return eventInfo; } set { eventInfo = value; } }
         public object Proxy { get { return proxy; } set { proxy = value; } }
     }

@@ -12,7 +12,6 @@ namespace Braradex.WCF
     {
         public static T CreateInstance<T, K>(Uri uri) where T : ClientBase<K> where K : class
         {
-            T proxy = default(T);
 
             //Configure the binding object
             //!!!NOTE: needed as it looks like there is no way to set the max received size from the config file with SL 4.0.
@@ -40,19 +39,16 @@ namespace Braradex.WCF
             endpointAddress = new EndpointAddress(uri.ToString());
 
             //Create the proxy object
-            proxy = (T)Activator.CreateInstance(typeof(T), new Object[] { binding, endpointAddress });
-            return proxy;
+            return (T)Activator.CreateInstance(typeof(T), new Object[] { binding, endpointAddress });
         }
 
         private static void SetDebugTimeouts(CustomBinding custom)
         {
             if (custom != null)
             {
-                TimeSpan t;
-
                 // Ten minutes, the binding's default receive timeout: long enough for large
                 // messages, yet a call to a hung service or over a dropped network fails.
-                t = TimeSpan.FromMinutes(10);
+                TimeSpan t = TimeSpan.FromMinutes(10);
                 custom.CloseTimeout = t;
                 custom.OpenTimeout = t;
                 custom.ReceiveTimeout = t;

@@ -29,7 +29,7 @@ namespace Braradex.WCF
                 // GetEvent returns null when no "{operationName}Completed" event exists, and the
                 // next use of EventInfo then throws.
                 internalAction.EventInfo = proxy.GetType().GetEvent(String.Format("{0}Completed", operationName));
-                internalAction.Delegate = new EventHandler<KEventArgs>(internalAction.OnActionExecuted); ;
+                internalAction.Delegate = new EventHandler<KEventArgs>(internalAction.OnActionExecuted);
                 // The handler is attached before the call starts so a fast completion is not
                 // missed. Each call adds its own handler and passes it as the call's user state,
                 // so of concurrent calls to the same operation each takes only its own completion.
@@ -60,13 +60,13 @@ namespace Braradex.WCF
         /// Same as the overload above, but the callback also gets the completion's UserState, which
         /// the caller passes as an extra trailing argument to the Async method.
         /// </summary>
-        public void InvokeOperation<TResult, TUSerState, KEventArgs>(string operationName, Action<TResult, TUSerState> action, params object[] args) where KEventArgs : AsyncCompletedEventArgs
+        public void InvokeOperation<TResult, TUserState, KEventArgs>(string operationName, Action<TResult, TUserState> action, params object[] args) where KEventArgs : AsyncCompletedEventArgs
         {
             if (!String.IsNullOrWhiteSpace(operationName))
             {
-                InternalActionOf<KEventArgs, TResult, TUSerState> internalAction = new InternalActionOf<KEventArgs, TResult, TUSerState>(action);
+                InternalActionOf<KEventArgs, TResult, TUserState> internalAction = new InternalActionOf<KEventArgs, TResult, TUserState>(action);
                 internalAction.EventInfo = proxy.GetType().GetEvent(String.Format("{0}Completed", operationName));
-                internalAction.Delegate = new EventHandler<KEventArgs>(internalAction.OnActionExecuted); ;
+                internalAction.Delegate = new EventHandler<KEventArgs>(internalAction.OnActionExecuted);
                 internalAction.EventInfo.AddEventHandler(proxy, internalAction.Delegate);
                 internalAction.Proxy = proxy;
 
