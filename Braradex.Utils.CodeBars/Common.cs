@@ -23,21 +23,20 @@ namespace Braradex.Utils.CodeBars {
             Font font = null;
             try
             {
-                string message = mystring;
                 int encodeMode = 0;
                 int preferredFormat = 0;
                 bool tilde = false;
                 MW6DataMatrix.Font matrixFont = new MW6DataMatrix.Font();
-                matrixFont.Encode(message, encodeMode, preferredFormat, tilde);
+                matrixFont.Encode(mystring, encodeMode, preferredFormat, tilde);
                 int rows = matrixFont.GetRows();
                 // Each row is followed by CRLF so the font stacks the rows; the text also starts
                 // with one blank line.
-                string newLine = string.Concat(Convert.ToChar(13), Convert.ToChar(10));
+                string newLine = "\r\n";
                 string text = newLine;
                 for (int row = 0; row < rows; row++)
                 {
                     text += matrixFont.GetRowStringAt(row);
-                    text = string.Concat(text, Convert.ToChar(13), Convert.ToChar(10));
+                    text += newLine;
                 }
                 font = new Font("MW6 Matrix", 14f, GraphicsUnit.Pixel);
                 bmp = new Bitmap(1, 1, PixelFormat.Format32bppArgb);
@@ -115,15 +114,14 @@ namespace Braradex.Utils.CodeBars {
         public static byte[] GenerateQRCode(string myString, ImageFormat format)
         {
             QrEncoder encoder = new QrEncoder(ErrorCorrectionLevel.H);
-            QrCode qrCode = new QrCode();
+            QrCode qrCode;
             // Text that cannot be encoded, such as one too long for the level, gives null.
             if (!encoder.TryEncode(myString, out qrCode))
                 return null;
             Renderer renderer = new Renderer(5, Brushes.Black, Brushes.White);
             MemoryStream ms = new MemoryStream();
             renderer.WriteToStream(qrCode.Matrix, ms, format);
-            byte[] imageBytes = ms.ToArray();
-            return imageBytes;
+            return ms.ToArray();
         }
         #endregion
     }
