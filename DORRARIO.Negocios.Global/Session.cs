@@ -25,10 +25,7 @@ namespace DORRARIO.Negocios.Global
         public void InitializeSession(object UserInfo, string sessionKey)
         {
             IDUA_SesionUsuarioAccesoDatos session = DataFactory.Current.GetDUA_SesionUsuarioAccesoDatos();
-            DUA_Usuario entity = (DUA_Usuario)UserInfo;
-            DUA_SesionUsuario entitySesion;
-
-            DUA_SesionUsuario dSesion = new DUA_SesionUsuario
+            DUA_SesionUsuario entitySesion = new DUA_SesionUsuario
             {
                 FechaPrimerAcceso = SessionContext<Object>.DateStarted,
                 IP = SessionContext<Object>.IP,
@@ -36,10 +33,9 @@ namespace DORRARIO.Negocios.Global
                 Navegador = SessionContext<Object>.Navigator,
                 Usuario = (DUA_Usuario)UserInfo
             };
-            entitySesion = dSesion;
             session.Insert(entitySesion);
             IDUA_HistorialSesionAccesoDatos historialSesionAccesoDatos = DataFactory.Current.GetDUA_HistorialSesionAccesoDatos();
-            DUA_HistorialSesion dHut = new DUA_HistorialSesion
+            DUA_HistorialSesion historial = new DUA_HistorialSesion
             {
                 Accion = "Index",
                 Controlador = "Menu",
@@ -49,8 +45,7 @@ namespace DORRARIO.Negocios.Global
                 Descripcion = "Inicio de Sesion",
                 SesionUsuario = entitySesion
             };
-            DUA_HistorialSesion entity1 = dHut;
-            historialSesionAccesoDatos.Insert(entity1);
+            historialSesionAccesoDatos.Insert(historial);
         }
 
         public bool IsAuthorizedAction(string controller, string action)
@@ -121,16 +116,14 @@ namespace DORRARIO.Negocios.Global
         public void PersistSessionAction(object userinfo, string SessionKey, string controller, string action, string parameters)
         {
             DUA_SesionUsuarioNegocios sesion = new DUA_SesionUsuarioNegocios();
-            DUA_SesionUsuario entitySesion;
-            DUA_SesionUsuario dSesion = new DUA_SesionUsuario
+            DUA_SesionUsuario entitySesion = new DUA_SesionUsuario
             {
                 FechaPrimerAcceso = SessionContext<DTOUsuario>.DateStarted,
                 IP = SessionContext<DTOUsuario>.IP,
                 LlaveSesion = SessionContext<DTOUsuario>.SessionKey,
                 Navegador = SessionContext<DTOUsuario>.Navigator,
-                Usuario = (DUA_Usuario)(DTOUsuario)userinfo
+                Usuario = (DTOUsuario)userinfo
             };
-            entitySesion = dSesion;
             sesion.PersistirSesion(entitySesion, controller, action, parameters);
         }
 
@@ -148,7 +141,7 @@ namespace DORRARIO.Negocios.Global
         {
             get
             {
-                return (DTOUsuario)(DTOUsuario)SessionContext<object>.UserInfo;
+                return (DTOUsuario)SessionContext<object>.UserInfo;
             }
         }
 
