@@ -10,21 +10,17 @@ namespace Braradex.DUA.Negocios {
 
         public void PersistSessionAction(object UserInfo, string sessionKey)
         {
-            var usrinfo = UserInfo;
         }
 
         public void DeleteSession(object UserInfo, string sessionKey)
         {
-            var usrinfo = UserInfo;
         }
 
         public void CleanTempData(object UserInfo, string sessionKey)
         {
-            var usrinfo = UserInfo;
         }
         public void PersistSessionAction(string action, string parameters)
         {
-            var user = action;
         }
 
         public void PersistSessionAction(object userinfo, string SessionKey, string controller, string action, string parameters)
