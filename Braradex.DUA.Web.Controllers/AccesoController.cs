@@ -39,8 +39,8 @@ namespace Braradex.DUA.Web.Controllers
 		{
 			try
 			{
-				var resuls = this.servicio.ListaPorAccesoMaestroId(accesoMaestroId);
-				return Json(new { result = "OK", Found = resuls });
+				var results = this.servicio.ListaPorAccesoMaestroId(accesoMaestroId);
+				return Json(new { result = "OK", Found = results });
 			}
 			catch (Exception ex)
 			{

@@ -36,8 +36,8 @@ namespace Braradex.DUA.Web.Controllers
 		{
 			try
 			{
-				var resuls = this.servicio.ListaHistorialPorSeseionId(Id);
-				return Json(new { result = "OK", Found = resuls });
+				var results = this.servicio.ListaHistorialPorSeseionId(Id);
+				return Json(new { result = "OK", Found = results });
 			}
 			catch (Exception ex)
 			{

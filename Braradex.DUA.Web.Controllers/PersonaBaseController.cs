@@ -47,8 +47,8 @@ namespace Braradex.DUA.Web.Controllers
                     return Json(new { result = "ERROR", message = MessageError(ModelState) });
                 }
                 // On success the reply carries the entity returned by Guardar, not the one posted.
-                var resuls = Service.Guardar(entity);
-                return Json(new { result = "OK", entity = resuls });
+                var results = Service.Guardar(entity);
+                return Json(new { result = "OK", entity = results });
             }
             catch (Exception ex)
             {

@@ -35,8 +35,8 @@ namespace Braradex.DUA.Web.Controllers
 		{
 			try
 			{
-				var resuls = this.servicio.ListaPorRolId(RolId);
-				return Json(new { result = "OK", Found = resuls });
+				var results = this.servicio.ListaPorRolId(RolId);
+				return Json(new { result = "OK", Found = results });
 			}
 			catch (Exception ex)
 			{
