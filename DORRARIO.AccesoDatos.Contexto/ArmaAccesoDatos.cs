@@ -11,7 +11,7 @@ namespace DORRARIO.AccesoDatos.Contexto
     {
         public IList<Arma> BuscarPorFiltro(string filtro)
         {
-            ICriteria criteria = (ICriteria)Session.CreateCriteria(typeof(Arma));
+            ICriteria criteria = Session.CreateCriteria(typeof(Arma));
             // Prefix match: "Inf" matches names starting with "Inf"; an empty filter matches every
             // row, and a "%" or "_" typed in the filter acts as a wildcard.
             criteria.Add(NHibernate.Criterion.Restrictions.Like("Nombre", filtro + "%"));
@@ -22,8 +22,7 @@ namespace DORRARIO.AccesoDatos.Contexto
         {
             // SingleOrDefault returns null when the person has no current branch and throws if
             // more than one row is flagged EsActual.
-            var persarma = Session.QueryOver<PersonaArma>().Where(q => q.Persona.Id == PersonaIdSession && q.EsActual).Select(q => q.Arma).SingleOrDefault<Arma>();
-            return persarma;
+            return Session.QueryOver<PersonaArma>().Where(q => q.Persona.Id == PersonaIdSession && q.EsActual).Select(q => q.Arma).SingleOrDefault<Arma>();
         }
 
     }

@@ -10,7 +10,7 @@ namespace DORRARIO.AccesoDatos.Contexto
     {
         public IList<CategoriaUnidad> BuscarPorFiltro(string filtro)
         {
-            ICriteria criteria = (ICriteria)Session.CreateCriteria(typeof(CategoriaUnidad));
+            ICriteria criteria = Session.CreateCriteria(typeof(CategoriaUnidad));
             // Prefix match on Nombre, so an empty filter returns every category.
             criteria.Add(NHibernate.Criterion.Restrictions.Like("Nombre", filtro + "%"));
             return criteria.List<CategoriaUnidad>();

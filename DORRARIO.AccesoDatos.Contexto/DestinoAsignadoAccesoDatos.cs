@@ -43,17 +43,14 @@ namespace DORRARIO.AccesoDatos.Contexto
         public IList<DestinoAsignado> GetPorPersonaId(int PersonaIdSession)
         {
             // Returns every year's assignment for the person, not only the current one.
-            var destinoAsignado = Session.QueryOver<DestinoAsignado>().Where(q => q.Persona.Id == PersonaIdSession).List();
-            return destinoAsignado;
+            return Session.QueryOver<DestinoAsignado>().Where(q => q.Persona.Id == PersonaIdSession).List();
         }
 
         public DestinoAsignado GetPorPersonaId(int PersonaIdSession, int GestionId)
         {
             // Assumes at most one assignment per person and year; a second row makes
             // SingleOrDefault throw, none gives null.
-            var destinoAsignado = Session.QueryOver<DestinoAsignado>().Where(q => q.Persona.Id == PersonaIdSession && q.Gestion.Id == GestionId).SingleOrDefault<DestinoAsignado>();
-
-            return destinoAsignado;
+            return Session.QueryOver<DestinoAsignado>().Where(q => q.Persona.Id == PersonaIdSession && q.Gestion.Id == GestionId).SingleOrDefault<DestinoAsignado>();
         }
 
         public DestinoAsignado GetPorguid(string guidAsignacion)
@@ -68,9 +65,8 @@ namespace DORRARIO.AccesoDatos.Contexto
 
         public IList<DestinoAsignado> GetPorGestion(int gestionId)
         {
-            var query = Session.QueryOver<DestinoAsignado>().Where
+            return Session.QueryOver<DestinoAsignado>().Where
           (q => q.Gestion.Id == gestionId).List();
-            return query;
         }
 
         public IList<DTODestinoAsignado> GetReportePorGestion(int gestionId)

@@ -11,7 +11,7 @@ namespace DORRARIO.AccesoDatos.Contexto
     {
         public IList<Especialidad> BuscarPorFiltro(string filtro)
         {
-            ICriteria criteria = (ICriteria)Session.CreateCriteria(typeof(Especialidad));
+            ICriteria criteria = Session.CreateCriteria(typeof(Especialidad));
             // Prefix match on Nombre; an empty filter lists every specialty.
             criteria.Add(NHibernate.Criterion.Restrictions.Like("Nombre", filtro + "%"));
             return criteria.List<Especialidad>();
@@ -21,8 +21,7 @@ namespace DORRARIO.AccesoDatos.Contexto
         {
             // Reads the full specialty history, so past specialties are included and one held
             // twice appears twice.
-            var espec = Session.QueryOver<HistorialEspecialidad>().Where(q => q.Persona.Id == PersonaIdSession).Select(q => q.Especialidad).List<Especialidad>();
-            return espec;
+            return Session.QueryOver<HistorialEspecialidad>().Where(q => q.Persona.Id == PersonaIdSession).Select(q => q.Especialidad).List<Especialidad>();
         }
     }
 }

@@ -10,7 +10,7 @@ namespace DORRARIO.AccesoDatos.Contexto
     {
         public IList<Fuerza> BuscarPorFiltro(string filtro)
         {
-            ICriteria criteria = (ICriteria)Session.CreateCriteria(typeof(Entidades.Fuerza));
+            ICriteria criteria = Session.CreateCriteria(typeof(Entidades.Fuerza));
             // Prefix match on Nombre; an empty filter returns every force.
             criteria.Add(NHibernate.Criterion.Restrictions.Like("Nombre", filtro + "%"));
             return criteria.List<Fuerza>();

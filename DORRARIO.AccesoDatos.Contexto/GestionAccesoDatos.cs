@@ -10,7 +10,7 @@ namespace DORRARIO.AccesoDatos.Contexto
     {
         public IList<Gestion> BuscarPorFiltro(string filtro)
         {
-            ICriteria criteria = (ICriteria)Session.CreateCriteria(typeof(Gestion));
+            ICriteria criteria = Session.CreateCriteria(typeof(Gestion));
             // Prefix match on the year's Nombre, so "20" matches every name that starts with "20".
             criteria.Add(NHibernate.Criterion.Restrictions.Like("Nombre", filtro + "%"));
             return criteria.List<Gestion>();

@@ -35,8 +35,7 @@ namespace DORRARIO.AccesoDatos.Contexto
             var grados = Session.QueryOver<HistorialAscenso>().Where(q => q.Persona.Id == PersonaIdSession).Select(q => q.Grado).List<Grado>();
             // The lowest NivelJerarquico is taken, so with levels 3 and 5 the level-3 grade wins;
             // no history gives null.
-            var grado = grados.OrderBy(p => p.NivelJerarquico).FirstOrDefault();
-            return grado;
+            return grados.OrderBy(p => p.NivelJerarquico).FirstOrDefault();
         }
     }
 }

@@ -32,8 +32,7 @@ namespace DORRARIO.AccesoDatos.Contexto
         public PersonaArma GetPorPersonaId(int personaId)
         {
             var personas = Session.QueryOver<PersonaArma>().Where(pa => pa.Persona.Id == personaId).List<PersonaArma>();
-            var persona = personas.FirstOrDefault();
-            return persona;
+            return personas.FirstOrDefault();
         }
 
         /// <summary>
