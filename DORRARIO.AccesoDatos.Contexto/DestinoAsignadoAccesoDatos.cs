@@ -53,7 +53,7 @@ namespace DORRARIO.AccesoDatos.Contexto
             return Session.QueryOver<DestinoAsignado>().Where(q => q.Persona.Id == PersonaIdSession && q.Gestion.Id == GestionId).SingleOrDefault<DestinoAsignado>();
         }
 
-        public DestinoAsignado GetPorguid(string guidAsignacion)
+        public DestinoAsignado GetPorGuid(string guidAsignacion)
         {
 
 

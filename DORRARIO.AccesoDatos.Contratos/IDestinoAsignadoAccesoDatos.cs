@@ -24,7 +24,7 @@ namespace DORRARIO.AccesoDatos.Contratos
         /// At most one assignment of a person within a given Gestion.
         /// </summary>
         DestinoAsignado GetPorPersonaId(int PersonaIdSession,int GestionId);
-        DestinoAsignado GetPorguid(string guidAsignacion);
+        DestinoAsignado GetPorGuid(string guidAsignacion);
         IList<DestinoAsignado> GetPorGestion(int gestionId);
         /// <summary>
         /// Flattened report rows for one Gestion.

@@ -21,9 +21,9 @@ namespace DORRARIO.AccesoDatos.Contratos
         DataPager<Persona> PaginarPorFiltro(string filtro, int filas, int numPagina);
         /// <summary>
         /// People without a destination in the given Gestion, selected by seniority, graduation
-        /// date and PersonaArma id.
+        /// date and Arma id.
         /// </summary>
-        IList<Persona> GetAntiguosNoDestinados(int numAntiguedad, int gestionId, DateTime FechaEgreso, int personaArmaId);
+        IList<Persona> GetAntiguosNoDestinados(int numAntiguedad, int gestionId, DateTime FechaEgreso, int armaId);
         /// <summary>
         /// Overload that matches on given names and both surnames separately.
         /// </summary>

@@ -127,7 +127,7 @@ namespace DORRARIO.Negocios
 
         public DestinoAsignado ObtenerPorGuid(string guidAsignacion)
         {
-            return this.accesoDatos.GetPorguid(guidAsignacion);
+            return this.accesoDatos.GetPorGuid(guidAsignacion);
         }
 
 
