@@ -22,7 +22,7 @@ namespace DORRARIO.Negocios
         {
             DateTime dtm;
             if (DateTime.TryParse(stringDate, out dtm))
-                return new DateTime?(dtm);
+                return dtm;
             else return null;
         }
     }    

@@ -82,7 +82,7 @@ namespace DORRARIO.Negocios
             // Registration date and user are overwritten on every save, including updates, and
             // need a DUA_Usuario in the session.
             entidad.FechaRegistro = DateTime.Now;
-            entidad.RegistradoPor = ((DUA_Usuario)Session.UserInfo).Nombre;
+            entidad.RegistradoPor = Session.UserInfo.Nombre;
 
             if (entidad.Id == 0)
             {
@@ -99,8 +99,8 @@ namespace DORRARIO.Negocios
 
         public DestinoAsignado GuardarDestinoElegido(string guidRequerimiento)
         {
-            var negRequerimientoConfig = AD.DataFactory.Current.GetRequerimientoConfigAccesoDatos();
-            var requerimiento = negRequerimientoConfig.GetPorGuid(guidRequerimiento);
+            var requerimientoAccesoDatos = AD.DataFactory.Current.GetRequerimientoConfigAccesoDatos();
+            var requerimiento = requerimientoAccesoDatos.GetPorGuid(guidRequerimiento);
             // A new posting has Id 0, so Guardar inserts it, subject to the duplicate check.
             var destino = new DestinoAsignado();
             // Setting the objects sets their keys too, which the duplicate check in Guardar reads.
@@ -117,7 +117,7 @@ namespace DORRARIO.Negocios
         {
             // Uses the active Gestion and the session user's person, so both must be present in
             // the session.
-            return GetDestinoActual(Session.GestionActiva.Id, ((DUA_Persona)Session.UserInfo.Persona).Id);
+            return GetDestinoActual(Session.GestionActiva.Id, Session.UserInfo.Persona.Id);
         }
 
         public DestinoAsignado GetDestinoActual(int gestionId, int personaId)

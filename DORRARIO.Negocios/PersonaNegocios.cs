@@ -176,10 +176,8 @@ namespace DORRARIO.Negocios
         public PersonalInfo GetInfoPersonal(int personaId, int gestionId)
         {
             var info = new PersonalInfo();
-            var pId = personaId;
-            var gId = gestionId;
-            info.Arma = DataFactory.Current.GetArmaAccesoDatos().GetPorPersonaId(pId);
-            info.Destino = DataFactory.Current.GetDestinoAsignadoAccesoDatos().GetPorPersonaId(pId, gId);
+            info.Arma = DataFactory.Current.GetArmaAccesoDatos().GetPorPersonaId(personaId);
+            info.Destino = DataFactory.Current.GetDestinoAsignadoAccesoDatos().GetPorPersonaId(personaId, gestionId);
             info.Destino = info.Destino == null ? new DestinoAsignado()
             {
                 RequerimientoConfig = new RequerimientoConfig()
@@ -187,10 +185,10 @@ namespace DORRARIO.Negocios
                     UnidadMilitar = new UnidadMilitar() { Nombre = "" }
                 }
             } : info.Destino;
-            var especialidades = DataFactory.Current.GetEspecialidadAccesoDatos().GetPorPersonaId(pId).ToList();
+            var especialidades = DataFactory.Current.GetEspecialidadAccesoDatos().GetPorPersonaId(personaId).ToList();
             info.Especialidades = especialidades.Count > 0 ? especialidades : new List<Especialidad>() { new Especialidad() { Nombre = "-" } };
-            info.Grado = DataFactory.Current.GetGradoAccesoDatos().GetPorPersonaId(pId);
-            info.Persona = DataFactory.Current.GetPersonaAccesoDatos().GetById(pId);
+            info.Grado = DataFactory.Current.GetGradoAccesoDatos().GetPorPersonaId(personaId);
+            info.Persona = DataFactory.Current.GetPersonaAccesoDatos().GetById(personaId);
             return info;
         }
     }

@@ -101,7 +101,7 @@ namespace DORRARIO.Negocios
                     entidad.Guid = Guid.NewGuid().ToString();
                 if (!(entidad.NumPersonas > 0))
                     throw new NumeroDePersonasNoValidoExcepcion();
-                if (!(entidad.PromocionDesde.HasValue && entidad.PromocionHasta.HasValue && entidad.PromocionDesde.GetValueOrDefault() <= entidad.PromocionHasta.GetValueOrDefault()))
+                if (!(entidad.PromocionDesde <= entidad.PromocionHasta))
                     throw new RangoFechaNoValidoExcepcion();
 
                 entidad.Gestion = Session.GestionActiva;

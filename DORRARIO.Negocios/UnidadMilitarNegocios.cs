@@ -152,12 +152,9 @@ namespace DORRARIO.Negocios
                 throw new Exception("Personal mas antiguo de su promocion o año de egreso aún no confirmó su destino, vuelva a intentar hasta que el sistema lo valide.");
 
             
-            var destinosSugerentes = 
-                DORRARIO.AccesoDatos.Contratos.DataFactory.Current.GetUnidadMilitarAccesoDatos()
+            return DORRARIO.AccesoDatos.Contratos.DataFactory.Current.GetUnidadMilitarAccesoDatos()
                 .GetDestinosSugerentes(persona.Id, gestion.Id)
                 .ToList();
-
-            return destinosSugerentes;
         }
 
 

@@ -67,14 +67,12 @@ namespace DORRARIO.Negocios.Utils
             SmtpConfig smtpConfig = BusinessFactory.Current.GetSmtpConfigNegocios()
                 .ObtenerTodas().FirstOrDefault();
 
-            var smtp = new SmtpClient
+            return new SmtpClient
             {
                 Host = smtpConfig.HostName,
                 Credentials = new NetworkCredential(smtpConfig.DefaultUserName, smtpConfig.DefaultUserPassword),
                 EnableSsl = smtpConfig.IsSSLEnabled
             };
-
-            return smtp;
         
         }
 
