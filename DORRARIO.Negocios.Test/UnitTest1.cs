@@ -35,27 +35,27 @@ namespace DORRARIO.Negocios.Test
                 // example, "Unidad.cs" becomes "Unidad".
                 string nombreEntidad = archivos[i].Name.Replace(".cs", "");
                 Braradex.DUA.AccesoDatos.Contexto.DUA_AccesoMaestroAccesoDatos AccesoMaestroAD = new Braradex.DUA.AccesoDatos.Contexto.DUA_AccesoMaestroAccesoDatos();
-                Braradex.DUA.AccesoDatos.Entidades.DUA_AccesoMaestro AM = new Braradex.DUA.AccesoDatos.Entidades.DUA_AccesoMaestro();
-                AM.Controlador  = "DORRARIO.Web.Controllers."+ nombreEntidad;
-                AM.Nombre = nombreEntidad;
-                AM.NombreAplicacion = "SIODGE";
+                Braradex.DUA.AccesoDatos.Entidades.DUA_AccesoMaestro AccesoMaestro = new Braradex.DUA.AccesoDatos.Entidades.DUA_AccesoMaestro();
+                AccesoMaestro.Controlador  = "DORRARIO.Web.Controllers."+ nombreEntidad;
+                AccesoMaestro.Nombre = nombreEntidad;
+                AccesoMaestro.NombreAplicacion = "SIODGE";
                 // Records are inserted in dependency order: screen, then its action, then the role
                 // permission that references both.
-                AccesoMaestroAD.Insert(AM);
+                AccesoMaestroAD.Insert(AccesoMaestro);
                 Braradex.DUA.AccesoDatos.Contexto.DUA_AccesoAccesoDatos AccesoAD = new Braradex.DUA.AccesoDatos.Contexto.DUA_AccesoAccesoDatos();
-                Braradex.DUA.AccesoDatos.Entidades.DUA_Acceso Ad = new Braradex.DUA.AccesoDatos.Entidades.DUA_Acceso();
-                Ad.AccesoMaestro = AM;
-                Ad.Accion  = "FilterList";
-                Ad.Descripcion = "FilterList filtro con Tabla";
-                Ad.MostrarEnMenu = true;
+                Braradex.DUA.AccesoDatos.Entidades.DUA_Acceso Acceso = new Braradex.DUA.AccesoDatos.Entidades.DUA_Acceso();
+                Acceso.AccesoMaestro = AccesoMaestro;
+                Acceso.Accion  = "FilterList";
+                Acceso.Descripcion = "FilterList filtro con Tabla";
+                Acceso.MostrarEnMenu = true;
                 // For "Unidad", this gives "Gestion Unidad" with the image
                 // "~/Content/Images/Menu/Unidad.png".
-                Ad.Nombre  = "Gestion "+AM.Nombre;
-                Ad.URLImagen   = "~/Content/Images/Menu/"+AM.Nombre+".png";
-                AccesoAD.Insert(Ad);
+                Acceso.Nombre  = "Gestion "+AccesoMaestro.Nombre;
+                Acceso.URLImagen   = "~/Content/Images/Menu/"+AccesoMaestro.Nombre+".png";
+                AccesoAD.Insert(Acceso);
                 Braradex.DUA.AccesoDatos.Contexto.DUA_RolAccesoAccesoDatos RolAccesoAD = new Braradex.DUA.AccesoDatos.Contexto.DUA_RolAccesoAccesoDatos();
                 Braradex.DUA.AccesoDatos.Entidades.DUA_RolAcceso RolAcceso = new Braradex.DUA.AccesoDatos.Entidades.DUA_RolAcceso();
-                RolAcceso.Acceso = Ad;
+                RolAcceso.Acceso = Acceso;
                 RolAcceso.Escritura = true;
                 // The expiry is twelve months after the current time. Now is read twice, so
                 // creation and expiry can differ by a few ticks beyond a year.
