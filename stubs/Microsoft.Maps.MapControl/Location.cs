@@ -1,5 +1,5 @@
 // Stand-in for the Bing Maps Silverlight control's Microsoft.Maps.MapControl.Location (not
-// available): 002 only names the type, as the type of CustomPushpin.Location.
+// available): Braradex.Silverlight.Maps.CustomPushPin only names the type, as the type of CustomPushpin.Location.
 namespace Microsoft.Maps.MapControl
 {
     public class Location
