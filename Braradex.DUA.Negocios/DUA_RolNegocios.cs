@@ -137,7 +137,7 @@ namespace Braradex.DUA.Negocios
         {
             // The boolean result is assigned but never read, so callers get no signal of whether
             // anything was locked.
-            bool result = accesoDatos.LockAllUsersInRole(rolId);
+            accesoDatos.LockAllUsersInRole(rolId);
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Braradex.DUA.Negocios
         {
             // As with locking, the result is not returned, so the call completes the same way
             // whether or not any user changed.
-            bool result = accesoDatos.UnlockAllUsersInRole(rolId);
+            accesoDatos.UnlockAllUsersInRole(rolId);
         }
     }
 }
