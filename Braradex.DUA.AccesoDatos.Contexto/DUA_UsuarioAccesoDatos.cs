@@ -16,7 +16,7 @@ namespace Braradex.DUA.AccesoDatos.Contexto
     /// </summary>
     public class DUA_UsuarioAccesoDatos : DataAccessBasic<DUA_Usuario>, IDUA_UsuarioAccesoDatos
     {
-        #region Contructors
+        #region Constructores
 
         public DUA_UsuarioAccesoDatos() { }
 
@@ -106,11 +106,10 @@ namespace Braradex.DUA.AccesoDatos.Contexto
         public DataPager<DUA_Usuario> GetUsersByRoleId(int roleId, int rowsByPage, int pageIndex)
         {
             var queryString = @"from DUA_Usuario du where du.Rol.Id = :roleId";
-            DataPager<DUA_Usuario> pag = this.Session.CreateMultiQuery()
+            return this.Session.CreateMultiQuery()
                .Add(Session.CreateQuery(queryString + " order by du.Id").SetMaxResults(rowsByPage).SetFirstResult(pageIndex * rowsByPage))
                .Add("select count(du.Id) " + queryString)
                .SetInt32("roleId", roleId).DoDataPager<DUA_Usuario>();
-            return pag;
         }
 
         /// <summary>
@@ -122,13 +121,12 @@ namespace Braradex.DUA.AccesoDatos.Contexto
         public DataPager<DUA_Usuario> GetUsersByRoleAndUserFilter(int roleId, string userfilter, int rowsByPage, int pageIndex)
         {
             var queryString = @"from DUA_Usuario du where du.Rol.Id = :roleId and du.Nombre like :userfilter";
-            DataPager<DUA_Usuario> pag = this.Session.CreateMultiQuery()
+            return this.Session.CreateMultiQuery()
                 .Add(Session.CreateQuery(queryString + " order by du.Id")
                 .SetMaxResults(rowsByPage).SetFirstResult(pageIndex * rowsByPage))
                .Add("select count(du.Id) " + queryString)
                .SetInt32("roleId", roleId)
                .SetAnsiString("userfilter", userfilter + "%").DoDataPager<DUA_Usuario>();
-            return pag;
         }
 
         /// <summary>
