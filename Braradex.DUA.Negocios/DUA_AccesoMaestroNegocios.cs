@@ -23,7 +23,7 @@ namespace Braradex.DUA.Negocios
     [WcfSilverlightFaultBehavior]
     public class DUA_AccesoMaestroNegocios : IDUA_AccesoMaestroNegociosServicio, IAccesoMaestroNegociosServicio
     {
-        #region Construtores
+        #region Constructores
         IDUA_AccesoMaestroAccesoDatos accesoDatos;
 
         public DUA_AccesoMaestroNegocios()

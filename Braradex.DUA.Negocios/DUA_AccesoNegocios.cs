@@ -22,7 +22,7 @@ namespace Braradex.DUA.Negocios
     [WcfSilverlightFaultBehavior]
     public class DUA_AccesoNegocios : IDUA_AccesoNegociosServicio, IAccesoNegociosServicio
     {
-        #region Construtores
+        #region Constructores
         IDUA_AccesoAccesoDatos accesoDatos;
 
         public DUA_AccesoNegocios()

@@ -23,7 +23,7 @@ namespace Braradex.DUA.Negocios
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
     public class DUA_ConfiguracionAccesoNegocios : IDUA_ConfiguracionAccesoNegociosServicio, IConfiguracionAccesoNegociosServicio
     {
-        #region Construtores
+        #region Constructores
         IDUA_ConfiguracionAccesoAccesoDatos accesoDatos;
 
         public DUA_ConfiguracionAccesoNegocios()

@@ -18,7 +18,7 @@ namespace Braradex.DUA.Negocios
     /// </summary>
     public class DUA_DireccionNegocios : IDUA_DireccionNegociosServicio, IDireccionNegociosServicio
     {
-        #region Construtores
+        #region Constructores
         IDUA_DireccionAccesoDatos accesoDatos;
 
         public DUA_DireccionNegocios()

@@ -21,7 +21,7 @@ namespace Braradex.DUA.Negocios
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
     public class DUA_HistorialSesionNegocios : IDUA_HistorialSesionNegociosServicio, IHistorialSesionNegociosServicio
     {
-        #region Construtores
+        #region Constructores
         IDUA_HistorialSesionAccesoDatos accesoDatos;
 
         public DUA_HistorialSesionNegocios()

@@ -22,7 +22,7 @@ namespace Braradex.DUA.Negocios
     [WcfSilverlightFaultBehavior]
     public class DUA_PersonaNegocios : IDUA_PersonaNegociosServicio, IPersonaNegociosServicio
     {
-        #region Construtores
+        #region Constructores
         IDUA_PersonaAccesoDatos accesoDatos;
 
         public DUA_PersonaNegocios()

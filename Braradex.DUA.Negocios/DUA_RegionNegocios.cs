@@ -18,7 +18,7 @@ namespace Braradex.DUA.Negocios
     /// </summary>
     public class DUA_RegionNegocios : IDUA_RegionNegociosServicio
     {
-        #region Construtores
+        #region Constructores
         IDUA_RegionAccesoDatos accesoDatos;
 
         public DUA_RegionNegocios()
