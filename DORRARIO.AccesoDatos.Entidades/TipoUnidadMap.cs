@@ -12,31 +12,31 @@ namespace DORRARIO.AccesoDatos.Entidades
     {
 		public TipoUnidadMap()
 		{
-			base.Schema("dbo");
+			Schema("dbo");
 			
-			base.Table("TipoUnidad");
+			Table("TipoUnidad");
 			
-			base.LazyLoad();
+			LazyLoad();
 			
 			// The key is an identity column, so the database assigns Id on insert. A new entity
 			// gets its Id only once it is flushed.
-			base.Id(x => x.Id)
+			Id(x => x.Id)
 				.Column("TipoUnidadId")
 				.GeneratedBy.Identity();
 
-            base.Map(x => x.Guid)
+            Map(x => x.Guid)
                 .Column("Guid");
 
-            base.Map(x => x.Codigo)
+            Map(x => x.Codigo)
                 .Column("Codigo");
 
-            base.Map(x => x.Nombre)
+            Map(x => x.Nombre)
                 .Column("Nombre");
 
-            base.Map(x => x.Descripcion)
+            Map(x => x.Descripcion)
                 .Column("Descripcion");
 
-			base.Map(x => x.NumJerarquia)
+			Map(x => x.NumJerarquia)
 				.Column("NumJerarquia");
 		}
 			
