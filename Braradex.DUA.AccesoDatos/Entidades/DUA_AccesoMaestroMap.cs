@@ -9,17 +9,17 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_AccesoMaestroMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_AccesoMaestro");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_AccesoMaestro");
+            LazyLoad();
 
-            base.Id(x => x.Id).Column("AccesoMaestroId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("AccesoMaestroId").GeneratedBy.Identity();
 
-            base.Map(x => x.Nombre).Column("Nombre");
-            base.Map(x => x.Controlador).Column("Controlador");
-            base.Map(x => x.UrlImagen).Column("UrlImagen");
-            base.Map(x => x.NombreAplicacion).Column("NombreAplicacion");
-            base.Map(x => x.Guid).Column("Guid");
+            Map(x => x.Nombre).Column("Nombre");
+            Map(x => x.Controlador).Column("Controlador");
+            Map(x => x.UrlImagen).Column("UrlImagen");
+            Map(x => x.NombreAplicacion).Column("NombreAplicacion");
+            Map(x => x.Guid).Column("Guid");
         }
     }
 }

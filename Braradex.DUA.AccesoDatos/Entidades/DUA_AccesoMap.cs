@@ -9,20 +9,20 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_AccesoMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_Acceso");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_Acceso");
+            LazyLoad();
 
-            base.References(x => x.AccesoMaestro).Column("AccesoMaestroId");
+            References(x => x.AccesoMaestro).Column("AccesoMaestroId");
 
-            base.Id(x => x.Id).Column("AccesoId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("AccesoId").GeneratedBy.Identity();
 
-            base.Map(x => x.Nombre).Column("Nombre");
-            base.Map(x => x.Accion).Column("Accion");
-            base.Map(x => x.Descripcion).Column("Descripcion");
-            base.Map(x => x.MostrarEnMenu).Column("MostrarEnMenu");
-            base.Map(x => x.Guid).Column("Guid");
-            base.Map(x => x.URLImagen).Column("UrlImagen");
+            Map(x => x.Nombre).Column("Nombre");
+            Map(x => x.Accion).Column("Accion");
+            Map(x => x.Descripcion).Column("Descripcion");
+            Map(x => x.MostrarEnMenu).Column("MostrarEnMenu");
+            Map(x => x.Guid).Column("Guid");
+            Map(x => x.URLImagen).Column("UrlImagen");
         }
     }
 }

@@ -9,22 +9,22 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_ConfiguracionAccesoMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_ConfiguracionAcceso");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_ConfiguracionAcceso");
+            LazyLoad();
 
-            base.Id(x => x.Id).Column("ConfiguracionAccesoId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("ConfiguracionAccesoId").GeneratedBy.Identity();
 
-            base.Map(x => x.Nombre).Column("Nombre");
-            base.Map(x => x.Aplicacion).Column("Aplicacion");
-            base.Map(x => x.Guid).Column("Guid");
-            base.Map(x => x.IntentosConsecutivos).Column("IntentosConsecutivos");
-            base.Map(x => x.IntentosNoConsecutivos).Column("IntentosNoConsecutivos");
-            base.Map(x => x.LongContrasena).Column("LongContrasena");
-            base.Map(x => x.NumCaracteresEspeciales).Column("NumCaracteresEspeciales");
-            base.Map(x => x.NumMayusculas).Column("NumMayusculas");
-            base.Map(x => x.NumNumeros).Column("NumNumeros");
-            base.Map(x => x.NotificarBloqueoPorEmail).Column("NotificarBloqueoPorEmail");
+            Map(x => x.Nombre).Column("Nombre");
+            Map(x => x.Aplicacion).Column("Aplicacion");
+            Map(x => x.Guid).Column("Guid");
+            Map(x => x.IntentosConsecutivos).Column("IntentosConsecutivos");
+            Map(x => x.IntentosNoConsecutivos).Column("IntentosNoConsecutivos");
+            Map(x => x.LongContrasena).Column("LongContrasena");
+            Map(x => x.NumCaracteresEspeciales).Column("NumCaracteresEspeciales");
+            Map(x => x.NumMayusculas).Column("NumMayusculas");
+            Map(x => x.NumNumeros).Column("NumNumeros");
+            Map(x => x.NotificarBloqueoPorEmail).Column("NotificarBloqueoPorEmail");
         }
     }
 }

@@ -9,25 +9,25 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_DireccionMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_Direccion");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_Direccion");
+            LazyLoad();
 
-            base.References(x => x.Persona).Column("PersonaId");
-            base.References(x => x.Region).Column("RegionId");
-            base.References(x => x.TipoDireccion).Column("TipoDireccionId");
+            References(x => x.Persona).Column("PersonaId");
+            References(x => x.Region).Column("RegionId");
+            References(x => x.TipoDireccion).Column("TipoDireccionId");
 
-            base.Id(x => x.Id).Column("DireccionId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("DireccionId").GeneratedBy.Identity();
 
-            base.Map(x => x.Descripcion).Column("Descripcion");
-            base.Map(x => x.NombreAvenida).Column("NombreAvenida");
-            base.Map(x => x.CodigoPostal).Column("CodigoPostal");
-            base.Map(x => x.Acera).Column("Acera");
-            base.Map(x => x.Longitud).Column("Longitud");
-            base.Map(x => x.Latitud).Column("Latitud");
-            base.Map(x => x.Guid).Column("Guid");
-            base.Map(x => x.Numero).Column("Numero");
-            base.Map(x => x.EsPrincipal).Column("EsPrincipal");
+            Map(x => x.Descripcion).Column("Descripcion");
+            Map(x => x.NombreAvenida).Column("NombreAvenida");
+            Map(x => x.CodigoPostal).Column("CodigoPostal");
+            Map(x => x.Acera).Column("Acera");
+            Map(x => x.Longitud).Column("Longitud");
+            Map(x => x.Latitud).Column("Latitud");
+            Map(x => x.Guid).Column("Guid");
+            Map(x => x.Numero).Column("Numero");
+            Map(x => x.EsPrincipal).Column("EsPrincipal");
         }
     }
 }

@@ -9,20 +9,20 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_HistorialSesionMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_HistorialSesion");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_HistorialSesion");
+            LazyLoad();
 
-            base.References(x => x.SesionUsuario).Column("SesionUsuarioId");
+            References(x => x.SesionUsuario).Column("SesionUsuarioId");
 
-            base.Id(x => x.Id).Column("HistorialSesionId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("HistorialSesionId").GeneratedBy.Identity();
 
-            base.Map(x => x.Descripcion).Column("Descripcion");
-            base.Map(x => x.URL).Column("URL");
-            base.Map(x => x.FechaAcceso).Column("FechaAcceso");
-            base.Map(x => x.Accion).Column("Accion");
-            base.Map(x => x.Controlador).Column("Controlador");
-            base.Map(x => x.Parametros).Column("Parametros");
+            Map(x => x.Descripcion).Column("Descripcion");
+            Map(x => x.URL).Column("URL");
+            Map(x => x.FechaAcceso).Column("FechaAcceso");
+            Map(x => x.Accion).Column("Accion");
+            Map(x => x.Controlador).Column("Controlador");
+            Map(x => x.Parametros).Column("Parametros");
         }
     }
 }

@@ -9,15 +9,15 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_PersonaMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_Persona");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_Persona");
+            LazyLoad();
 
-            base.Id(x => x.Id).Column("PersonaId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("PersonaId").GeneratedBy.Identity();
 
-            base.Map(x => x.Guid).Column("Guid");
-            base.Map(x => x.CodRegion).Column("CodRegion");
-            base.Map(x => x.Lenguaje).Column("Lenguaje");
+            Map(x => x.Guid).Column("Guid");
+            Map(x => x.CodRegion).Column("CodRegion");
+            Map(x => x.Lenguaje).Column("Lenguaje");
         }
     }
 }

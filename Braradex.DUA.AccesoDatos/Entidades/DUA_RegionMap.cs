@@ -9,21 +9,21 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_RegionMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_Region");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_Region");
+            LazyLoad();
 
-            base.References(x => x.RegionPadre).Column("RegionPadreId");
+            References(x => x.RegionPadre).Column("RegionPadreId");
 
-            base.Id(x => x.Id).Column("RegionId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("RegionId").GeneratedBy.Identity();
 
-            base.Map(x => x.Guid).Column("Guid");
-            base.Map(x => x.Codigo).Column("Codigo");
-            base.Map(x => x.Nombre).Column("Nombre");
-            base.Map(x => x.Abreviacion).Column("Abreviacion");
-            base.Map(x => x.Latitud).Column("Latitud");
-            base.Map(x => x.Longitud).Column("Longitud");
-            base.Map(x => x.CodTelefono).Column("CodTelefono");
+            Map(x => x.Guid).Column("Guid");
+            Map(x => x.Codigo).Column("Codigo");
+            Map(x => x.Nombre).Column("Nombre");
+            Map(x => x.Abreviacion).Column("Abreviacion");
+            Map(x => x.Latitud).Column("Latitud");
+            Map(x => x.Longitud).Column("Longitud");
+            Map(x => x.CodTelefono).Column("CodTelefono");
         }
     }
 }

@@ -9,21 +9,21 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_RolAccesoMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_RolAcceso");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_RolAcceso");
+            LazyLoad();
 
-            base.References(x => x.Acceso).Column("AccesoId");
-            base.References(x => x.Rol).Column("RolId");
+            References(x => x.Acceso).Column("AccesoId");
+            References(x => x.Rol).Column("RolId");
 
-            base.Id(x => x.Id).Column("RolAccesoId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("RolAccesoId").GeneratedBy.Identity();
 
-            base.Map(x => x.FechaCreacion).Column("FechaCreacion");
-            base.Map(x => x.FechaCaducidad).Column("FechaCaducidad");
-            base.Map(x => x.Params).Column("Params");
-            base.Map(x => x.Escritura).Column("Escritura");
-            base.Map(x => x.Lectura).Column("Lectura");
-            base.Map(x => x.MostrarEnMenuRapido).Column("MostrarEnMenuRapido");
+            Map(x => x.FechaCreacion).Column("FechaCreacion");
+            Map(x => x.FechaCaducidad).Column("FechaCaducidad");
+            Map(x => x.Params).Column("Params");
+            Map(x => x.Escritura).Column("Escritura");
+            Map(x => x.Lectura).Column("Lectura");
+            Map(x => x.MostrarEnMenuRapido).Column("MostrarEnMenuRapido");
         }
     }
 }

@@ -9,17 +9,17 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_RolMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_Rol");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_Rol");
+            LazyLoad();
 
-            base.Id(x => x.Id).Column("RolId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("RolId").GeneratedBy.Identity();
 
-            base.Map(x => x.Nombre).Column("Nombre");
-            base.Map(x => x.Descripcion).Column("Descripcion");
-            base.Map(x => x.Guid).Column("Guid");
-            base.Map(x => x.UrlImagen).Column("UrlImagen");
-            base.Map(x => x.ObtenerImagenDeBD).Column("ObtenerImagenDeBD");
+            Map(x => x.Nombre).Column("Nombre");
+            Map(x => x.Descripcion).Column("Descripcion");
+            Map(x => x.Guid).Column("Guid");
+            Map(x => x.UrlImagen).Column("UrlImagen");
+            Map(x => x.ObtenerImagenDeBD).Column("ObtenerImagenDeBD");
         }
     }
 }

@@ -9,19 +9,19 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_SesionUsuarioMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_SesionUsuario");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_SesionUsuario");
+            LazyLoad();
 
-            base.References(x => x.Usuario).Column("UsuarioId");
+            References(x => x.Usuario).Column("UsuarioId");
 
-            base.Id(x => x.Id).Column("SesionUsuarioId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("SesionUsuarioId").GeneratedBy.Identity();
 
-            base.Map(x => x.FechaPrimerAcceso).Column("FechaPrimerAcceso");
-            base.Map(x => x.FechaUltimoAcceso).Column("FechaUltimoAcceso");
-            base.Map(x => x.IP).Column("IP");
-            base.Map(x => x.Navegador).Column("Navegador");
-            base.Map(x => x.LlaveSesion).Column("LlaveSesion");
+            Map(x => x.FechaPrimerAcceso).Column("FechaPrimerAcceso");
+            Map(x => x.FechaUltimoAcceso).Column("FechaUltimoAcceso");
+            Map(x => x.IP).Column("IP");
+            Map(x => x.Navegador).Column("Navegador");
+            Map(x => x.LlaveSesion).Column("LlaveSesion");
         }
     }
 }

@@ -9,19 +9,19 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_TelefonoPersonaMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_TelefonoPersona");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_TelefonoPersona");
+            LazyLoad();
 
-            base.References(x => x.Persona).Column("PersonaId");
-            base.References(x => x.TipoTelefono).Column("TipoTelefonoId");
+            References(x => x.Persona).Column("PersonaId");
+            References(x => x.TipoTelefono).Column("TipoTelefonoId");
 
-            base.Id(x => x.Id).Column("TelefonoPersonaId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("TelefonoPersonaId").GeneratedBy.Identity();
 
-            base.Map(x => x.NumeroTelefono).Column("NumeroTelefono");
-            base.Map(x => x.NumeroFax).Column("NumeroFax");
-            base.Map(x => x.Descripcion).Column("Descripcion");
-            base.Map(x => x.EsPrincipal).Column("EsPrincipal");
+            Map(x => x.NumeroTelefono).Column("NumeroTelefono");
+            Map(x => x.NumeroFax).Column("NumeroFax");
+            Map(x => x.Descripcion).Column("Descripcion");
+            Map(x => x.EsPrincipal).Column("EsPrincipal");
         }
     }
 }

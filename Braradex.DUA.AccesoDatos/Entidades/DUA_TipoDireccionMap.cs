@@ -9,14 +9,14 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_TipoDireccionMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_TipoDireccion");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_TipoDireccion");
+            LazyLoad();
 
-            base.Id(x => x.Id).Column("TipoDireccionId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("TipoDireccionId").GeneratedBy.Identity();
 
-            base.Map(x => x.Codigo).Column("Codigo");
-            base.Map(x => x.Nombre).Column("Nombre");
+            Map(x => x.Codigo).Column("Codigo");
+            Map(x => x.Nombre).Column("Nombre");
         }
     }
 }

@@ -9,14 +9,14 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_TipoTelefonoMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_TipoTelefono");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_TipoTelefono");
+            LazyLoad();
 
-            base.Id(x => x.Id).Column("TipoTelefonoId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("TipoTelefonoId").GeneratedBy.Identity();
 
-            base.Map(x => x.Codigo).Column("Codigo");
-            base.Map(x => x.Nombre).Column("Nombre");
+            Map(x => x.Codigo).Column("Codigo");
+            Map(x => x.Nombre).Column("Nombre");
         }
     }
 }

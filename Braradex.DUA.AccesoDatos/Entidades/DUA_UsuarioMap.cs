@@ -9,22 +9,22 @@ namespace Braradex.DUA.AccesoDatos.Entidades
     {
         public DUA_UsuarioMap()
         {
-            base.Schema("dbo");
-            base.Table("DUA_Usuario");
-            base.LazyLoad();
+            Schema("dbo");
+            Table("DUA_Usuario");
+            LazyLoad();
 
-            base.References(x => x.Persona).Column("PersonaId");
-            base.References(x => x.Rol).Column("RolId");
+            References(x => x.Persona).Column("PersonaId");
+            References(x => x.Rol).Column("RolId");
 
-            base.Id(x => x.Id).Column("UsuarioId").GeneratedBy.Identity();
+            Id(x => x.Id).Column("UsuarioId").GeneratedBy.Identity();
 
-            base.Map(x => x.Nombre).Column("Nombre");
-            base.Map(x => x.Contrasena).Column("Contrasena");
-            base.Map(x => x.HaCambiadoContraseña).Column("HaCambiadoContraseña");
-            base.Map(x => x.PreguntaSeguridad).Column("PreguntaSeguridad");
-            base.Map(x => x.RespuestaSeguridad).Column("RespuestaSeguridad");
-            base.Map(x => x.UltimoAcceso).Column("UltimoAcceso");
-            base.Map(x => x.Bloqueado).Column("Bloqueado");
+            Map(x => x.Nombre).Column("Nombre");
+            Map(x => x.Contrasena).Column("Contrasena");
+            Map(x => x.HaCambiadoContraseña).Column("HaCambiadoContraseña");
+            Map(x => x.PreguntaSeguridad).Column("PreguntaSeguridad");
+            Map(x => x.RespuestaSeguridad).Column("RespuestaSeguridad");
+            Map(x => x.UltimoAcceso).Column("UltimoAcceso");
+            Map(x => x.Bloqueado).Column("Bloqueado");
         }
     }
 }
