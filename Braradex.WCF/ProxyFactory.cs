@@ -12,7 +12,6 @@ namespace Braradex.WCF
     {
         public static T CreateInstance<T, K>(Uri uri) where T : ClientBase<K> where K : class
         {
-
             //Configure the binding object
             //!!!NOTE: needed as it looks like there is no way to set the max received size from the config file with SL 4.0.
             CustomBinding binding = new CustomBinding();
